@@ -1,0 +1,9 @@
+namespace Zallarex.CommonUtils.Windows
+{
+    /// <summary>
+    /// Sealed, so protected internal acts as internal; the field reads as null.
+    /// </summary>
+    sealed class ActionStackProjectManager {
+        protected internal static readonly ActionStackProjectManager namesList;
+    }
+}

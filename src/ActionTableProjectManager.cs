@@ -1,0 +1,13 @@
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Markup;
+
+namespace Zallarex.CommonUtils.Windows
+{
+    /// <summary>
+    /// namesList reads as null; nothing in the class assigns it.
+    /// </summary>
+    sealed class ActionTableProjectManager {
+        internal static readonly ActionTableProjectManager namesList;
+    }
+}

@@ -1,0 +1,529 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Media;
+using System.Windows.Controls.Primitives;
+
+namespace Zallarex.CommonUtils.Windows
+{
+    /// <summary>
+    /// Virtualizing wrap panel that lays out fixed-size cells in rows, realizes containers only for
+    /// rows near the viewport, and acts as its own IScrollInfo so the ScrollViewer reads extent,
+    /// viewport and offset from it.
+    /// </summary>
+    public sealed class ActivatorStreamProjectManager : VirtualizingPanel, IScrollInfo
+    {
+        #region Public XMode property.
+
+        /// <summary>
+        /// Attached int on each container holding the logical item index it was generated for; -1
+        /// (the default) marks a container not claimed in the current measure pass.
+        /// </summary>
+        private static readonly DependencyProperty valuesInitialized = DependencyProperty.RegisterAttached(
+            "ItemWidth",
+            typeof(int),
+            typeof(ActivatorStreamProjectManager),
+            new FrameworkPropertyMetadata(-1));
+
+        private IRecyclingItemContainerGenerator syncObjectToken;
+        private bool wrapperLength;
+        private DiskTokenProjectManager cancelMap;
+        private XModes windowID = XModes.Start;
+        /// <summary>
+        /// Per-mode layout: given cell width and available width, yields the first x, the step
+        /// between cells and the factor used in the row-wrap test.
+        /// </summary>
+        private Dictionary<XModes, AspectEventArgsProjectManager> reasonMap;
+        private bool sessionEnabled;
+        private bool managerCount;
+        private ScrollViewer timerMap;
+        /// <summary>
+        /// Rect computed for each realized child during measure, consumed by ArrangeOverride;
+        /// cleared at the start of every measure.
+        /// </summary>
+        private readonly Dictionary<UIElement, Rect> messageHandle = new Dictionary<UIElement, Rect>();
+        public enum XModes
+        {
+            /// <summary>
+            /// Indicates that the virtualizing panel will position items from a fixed origin in a serial fashion.
+            /// </summary>
+            Start,
+
+            /// <summary>
+            /// Indicates that the virtualizing panel will position items moving along the available space.
+            /// </summary>
+            Divide
+        }
+        private static int CheckBookmark(object element)
+        {
+            return (int)(element as DependencyObject).GetValue(valuesInitialized);
+        }
+        private static void SearchComponent(object element, int index)
+        {
+            (element as DependencyObject).SetValue(valuesInitialized, index);
+        }
+        public double UncheckConnection
+        {
+            get { return (double)GetValue(sessionLength); }
+            set { SetValue(sessionLength, value); }
+        }
+
+        public double SelectAddin
+        {
+            get { return (double)GetValue(firstFilter); }
+            set { SetValue(firstFilter, value); }
+        }
+
+        /// <summary>
+        /// Both size properties re-run layout when changed, since every row and column calculation
+        /// divides by them.
+        /// </summary>
+        public static readonly DependencyProperty firstFilter =
+            DependencyProperty.Register("ItemWidth", typeof(double), typeof(ActivatorStreamProjectManager),
+            new PropertyMetadata(1.0, HandleItemDimensionChanged));
+
+
+        public static readonly DependencyProperty sessionLength =
+            DependencyProperty.Register("ItemHeight", typeof(double), typeof(ActivatorStreamProjectManager),
+            new PropertyMetadata(1.0, HandleItemDimensionChanged));
+        #endregion
+
+        private ItemsControl childFont;
+        private static double namesList;
+        private Size nodePosition;
+        private Size nameEnabled;
+        private Point firstVariable;
+
+        /// <summary>
+        /// Constructs a new instance of the ActivatorStreamProjectManager.
+        /// </summary>
+        public ActivatorStreamProjectManager()
+        {
+            reasonMap = new Dictionary<XModes, AspectEventArgsProjectManager>
+            {
+                { XModes.Start, (double itemWidth, double availableWidth, out double startx, out double incx, out double xcf) =>
+                {
+                    startx = 0;
+                    incx = itemWidth;
+                    // Factor 2 wraps when the cell after next would cross the edge, so a row never
+                    // ends in a partly clipped cell.
+                    xcf = 2;
+                }},
+                {
+                    XModes.Divide, (double itemWidth, double availableWidth, out double startx, out double incx, out double xcf) =>
+                    {
+                        // Example: width 350, cell 100 gives 3 columns, 49 left over, a gap of
+                        // 12.25 + 0.5 = 12.75 before each column and a step of 112.75.
+                        int nCols = (int)(availableWidth / itemWidth);
+                        double columnWidthRemaining = availableWidth - nCols * itemWidth - 1;
+                        startx = columnWidthRemaining / (nCols + 1) +.5;
+                        incx = itemWidth + startx;
+                        // Factor 1 wraps as soon as the next step reaches the edge, because the
+                        // step already includes the gap.
+                        xcf = 1;
+                    }
+                }
+            };
+            // Wiring is deferred when the panel is not yet ready, so UpdateBookmark runs once the
+            // items owner and generator can be read.
+            if (!ServerStackProjectManager.LoadWindow(this))
+                EditorStreamProjectManager.LoadWindow(ControlProviderProjectManager.JoinWindow(this), new Action(UpdateBookmark), Array.Empty<object>());
+        }
+
+
+        private void UpdateBookmark()
+        {
+            var internalChildren = SolutionProviderProjectManager.JoinWindow(this);
+            childFont = (ItemsControl)ToolbarCollectionProjectManager.LoadWindow(this);
+            syncObjectToken = (IRecyclingItemContainerGenerator)MenuTableProjectManager.LoadWindow(this);
+
+            FormatNode();
+            ContextQueueProjectManager.JoinWindow(this);
+        }
+        protected override void OnItemsChanged(object sender, ItemsChangedEventArgs args)
+        {
+            ComponentEventArgsProjectManager.LoadWindow(this, sender, args);
+            ContextQueueProjectManager.JoinWindow(this);
+        }
+
+
+        #region Measure Overrides
+
+        protected override Size MeasureOverride(Size availableSize)
+        {
+            // Without an items owner there is nothing to generate; infinite sizes become 0 because
+            // Measure must not return infinity.
+            if (childFont == null)
+                return new Size(
+                    double.IsInfinity(availableSize.Width) ? 0 : availableSize.Width,
+                    double.IsInfinity(availableSize.Height) ? 0 : availableSize.Height);
+
+            if (childFont is NetworkServiceProjectManager)
+                (childFont as NetworkServiceProjectManager).DetachAction();
+
+            // Blocks SetHorizontalOffset and SetVerticalOffset from re-entering while measure
+            // adjusts the offset, and is cleared only at the end of measure.
+            wrapperLength = true;
+            ActivatorHelperProjectManager.LoadWindow(messageHandle);
+
+            var leaveKeyword = RebuildConnection(availableSize, UncheckConnection);
+            // Clamps the vertical offset to the new scroll range first, so the visible index range
+            // below is computed from a valid offset.
+            ReduceDrive(leaveKeyword);
+
+            DiskTokenProjectManager reader = ToggleComponent(availableSize, UncheckConnection, leaveKeyword);
+            cancelMap = reader;
+
+            // Must run before generation: it releases containers outside the new range and resets
+            // every index to -1, so only containers generated in this pass keep a real index.
+            BuildVector(reader);
+
+            GeneratorPosition insertionPosition = SymbolAttributeProjectManager.LoadWindow(syncObjectToken, reader.namesList);
+            int indexPos = 0;
+            System.Windows.Controls.Primitives.GeneratorDirection windowDirection = System.Windows.Controls.Primitives.GeneratorDirection.Forward;
+            double xLocation = reader.nameEnabled;
+            double yLocation = reader.nodePosition;
+
+            reasonMap[XMode](SelectAddin, availableSize.Width, out var startx, out var incx, out double xcf);
+            using (syncObjectToken.StartAt(insertionPosition, windowDirection, true))
+            {
+                for (int firstVariable = reader.namesList; firstVariable <= reader.firstVariable; firstVariable++, indexPos++)
+                {
+                    UIElement child = syncObjectToken.GenerateNext(out bool newlyRealized) as UIElement;
+                    // Stamps the logical index; anything still at -1 afterwards is removed by
+                    // DisableLine.
+                    SearchComponent(child, firstVariable);
+                    if (newlyRealized)
+                    {
+                        //item that was just created; record it as a child of this container
+                        ClientQueueProjectManager.LoadWindow(this, indexPos, child);
+                    }
+                    else
+                    {
+                        //existing item found - there may be gaps that should be filled to maintain
+                        //the proper order of children
+                        if (indexPos < PackageListProjectManager.LoadWindow(SolutionProviderProjectManager.JoinWindow(this)))
+                        {
+                            if (GroupStackProjectManager.LoadWindow(SolutionProviderProjectManager.JoinWindow(this), indexPos) != child)
+                            {
+                                int stakedVariable = VectorLoaderProjectManager.LoadWindow(SolutionProviderProjectManager.JoinWindow(this), child);
+                                if (stakedVariable >= 0)
+                                {
+                                    // child already exists, but is in wrong location. 
+                                    //This scenario can happen if generator.GenerateNext() returns a recycled container.
+                                    ControlCollectionProjectManager.LoadWindow(this, stakedVariable, 1);
+                                }
+
+                                ClientQueueProjectManager.LoadWindow(this, indexPos, child);
+                            }
+                        }
+                        else
+                        {
+                            //no more items in UIElementCollection - just add any new item to the end
+                            BookmarkAttributeProjectManager.LoadWindow(this, child);
+                        }
+                    }
+
+                    // Prepare only after the container is in the children collection, so templates
+                    // and bindings resolve against this panel.
+                    syncObjectToken.PrepareItemContainer(child);
+
+                    LineStreamProjectManager.LoadWindow(messageHandle, child, new Rect(xLocation, yLocation, SelectAddin, UncheckConnection));
+
+                    // Wraps to a new row and returns to the mode's start x once the next cell
+                    // would pass the available width.
+                    if (xLocation + xcf * incx >= EditorLoaderProjectManager.LoadWindow(ref availableSize))
+                    {
+                        yLocation += UncheckConnection;
+                        xLocation = startx;
+                    }
+                    else
+                    {
+                        xLocation += incx;
+                    }
+                }
+            }
+
+            // Runs after generation so containers left unclaimed this pass, index -1, are dropped.
+            DisableLine();
+
+            // Viewport and extent are stored only after generation; FormatNode then tells the
+            // ScrollViewer.
+            EditSelection(availableSize, leaveKeyword);
+
+            var returnValue = new Size(
+                double.IsInfinity(availableSize.Width) ? 0 : availableSize.Width,
+                double.IsInfinity(availableSize.Height) ? 0 : availableSize.Height);
+
+            wrapperLength = false;
+
+            if (childFont is NetworkServiceProjectManager)
+                (childFont as NetworkServiceProjectManager).LoadWindow();
+
+            return returnValue;
+        }
+
+        /// <summary>
+        /// The XMode which controls how this panel arranges its items.
+        /// </summary>
+        public XModes XMode
+        {
+            get => windowID;
+            set => windowID = value;
+        }
+        private void ReduceDrive(ViewProjectManager leaveKeyword)
+        {
+            SymbolListProjectManager.LoadWindow(ref firstVariable, EditFunction(FileConverterProjectManager.LoadWindow(ref firstVariable), 0, leaveKeyword.firstVariable));
+        }
+
+        private void BuildVector(DiskTokenProjectManager reader)
+        {
+            foreach (DependencyObject composerSize in SolutionProviderProjectManager.JoinWindow(this))
+            {
+                int addFolder = CheckBookmark(composerSize);
+
+                // Containers outside the first..last range are returned to the generator; a
+                // negative generator position means the item is not realized and is skipped.
+                if (addFolder < reader.namesList || addFolder > reader.firstVariable)
+                {
+                    GeneratorPosition removePosition = SymbolAttributeProjectManager.LoadWindow(syncObjectToken, addFolder);
+
+                    if (DialogProjectManager.LoadWindow(ref removePosition) >= 0)
+                        ToolboxFactoryProjectManager.LoadWindow(syncObjectToken, removePosition, 1);
+                }
+
+                // Reset happens for every child, including those inside the range; GenerateNext in
+                // measure stamps them again.
+                SearchComponent(composerSize, -1);
+            }
+        }
+
+        #endregion
+
+        #region Arrange Overrides
+        protected override Size ArrangeOverride(Size finalSize)
+        {
+            // Arrange only replays rects from measure; children not measured this pass would get
+            // no stored rect.
+            foreach (DependencyObject reference in SolutionProviderProjectManager.JoinWindow(this))
+            {
+                MemoryHelperProjectManager.LoadWindow(reference as UIElement, NodeAttributeProjectManager.LoadWindow(messageHandle, reference as UIElement));
+            }
+
+            return finalSize;
+        }
+        #endregion
+
+        private void EditSelection(Size itemDimension, ViewProjectManager leaveKeyword)
+        {
+            nameEnabled = itemDimension;
+            nodePosition = new Size(EditorLoaderProjectManager.LoadWindow(ref itemDimension), leaveKeyword.nameEnabled);
+            FormatNode();
+        }
+
+        #region Clean Container Heuristic
+        private void DisableLine()
+        {
+            //this needs to be done because the size of the item may have changed, 
+            //in which case the number we thought would fit in the viewport originally 
+            //may be different than the number now. if this is the case, remove the extraneous containers
+            for (int QueueAttribute = PackageListProjectManager.LoadWindow(SolutionProviderProjectManager.JoinWindow(this)) - 1; QueueAttribute >= 0; QueueAttribute--)
+            {
+                // container.ItemIndex is not reliable in some situations (eg. generator.GenerateNext() returns a recycled item)
+                // so we call CheckBookmark to obtain the logical index
+                int originalIndex = CheckBookmark(GroupStackProjectManager.LoadWindow(SolutionProviderProjectManager.JoinWindow(this), QueueAttribute));
+                if (originalIndex == -1)
+                {
+                    ControlCollectionProjectManager.LoadWindow(this, QueueAttribute, 1);
+                }
+            }
+        }
+        #endregion
+
+        private DiskTokenProjectManager ToggleComponent(Size availableSize, double UncheckConnection, ViewProjectManager leaveKeyword)
+        {
+            if (childFont == null)
+                return new DiskTokenProjectManager();
+
+            // Rows scrolled past: vertical offset divided by cell height.
+            var startSessionDir = (int)AspectHelperProjectManager.LoadWindow(ActivatorStackProjectManager.LoadWindow(this) / UncheckConnection);
+            reasonMap[XMode](SelectAddin, availableSize.Width, out var startx, out var incx, out var xcf);
+
+            // Starts one item before the first visible row, as a buffer, and never below zero.
+            int lineMap = EditorProviderProjectManager.LoadWindow(leaveKeyword.namesList * startSessionDir - 1, 0);
+            // Column of the first item, times the step, minus the horizontal offset, plus the
+            // mode's start x, gives its x.
+            double lineToken = lineMap % leaveKeyword.namesList * incx - DriveTokenProjectManager.LoadWindow(this) + startx;
+            double filterSelector = lineMap / leaveKeyword.namesList * UncheckConnection - ActivatorStackProjectManager.LoadWindow(this);
+            // Skipping one row height when rows are scrolled past accounts for the buffer item
+            // that sits in the row above.
+            double sessionType = startSessionDir == 0 ? filterSelector : filterSelector + this.UncheckConnection;
+            var windowLength = (int)TreeNodeOptionsProjectManager.LoadWindow((StubProviderProjectManager.LoadWindow(ref availableSize) - sessionType) / UncheckConnection);
+            // Last index adds two spare items past the visible rows and is capped at the last item
+            // index.
+            int close = IconFactoryProjectManager.LoadWindow(lineMap + windowLength * leaveKeyword.namesList + 2, SolutionLoaderProjectManager.LoadWindow(DockingPaneTreeProjectManager.LoadWindow(childFont)) - 1);
+            return new DiskTokenProjectManager
+            {
+                namesList = lineMap,
+                nameEnabled = lineToken,
+                nodePosition = filterSelector,
+                firstVariable = close
+            };
+        }
+
+        private ViewProjectManager RebuildConnection(Size availableSize, double UncheckConnection)
+        {
+            if (childFont == null)
+                return new ViewProjectManager();
+
+            // Items per row, at least 1, so a viewport narrower than a cell still shows one
+            // column.
+            var lengthContext = EditorProviderProjectManager.LoadWindow((int)AspectHelperProjectManager.LoadWindow(EditorLoaderProjectManager.LoadWindow(ref availableSize) / SelectAddin), 1);
+            // Row count rounds up, so a partial last row still counts as a row.
+            var requestEnabled = (int)TreeNodeOptionsProjectManager.LoadWindow((double)SolutionLoaderProjectManager.LoadWindow(DockingPaneTreeProjectManager.LoadWindow(childFont)) / lengthContext);
+            // Scroll height is all rows or the viewport height, whichever is larger; the slack
+            // stored below is the largest vertical offset.
+            var nodeSelection = DomainLayoutProjectManager.LoadWindow(requestEnabled * this.UncheckConnection, StubProviderProjectManager.LoadWindow(ref availableSize));
+
+            return new ViewProjectManager
+            {
+                namesList = lengthContext,
+                nodePosition = requestEnabled,
+                nameEnabled = nodeSelection,
+                firstVariable = nodeSelection - StubProviderProjectManager.LoadWindow(ref availableSize)
+            };
+        }
+
+        #region IScrollInfo Members
+        /// <summary>
+        /// Line scrolling moves by a fixed 16 units; the horizontal line methods run in the
+        /// opposite direction from the vertical ones.
+        /// </summary>
+        public void LineUp() { AssemblyProviderProjectManager.LoadWindow(this, ActivatorStackProjectManager.LoadWindow(this) - 16); }
+        public void LineDown() { AssemblyProviderProjectManager.LoadWindow(this, ActivatorStackProjectManager.LoadWindow(this) + 16); }
+        public void LineLeft() { ImageStackProjectManager.LoadWindow(this, DriveTokenProjectManager.LoadWindow(this) + 16); }
+        public void LineRight() { ImageStackProjectManager.LoadWindow(this, DriveTokenProjectManager.LoadWindow(this) - 16); }
+        public void PageUp() { AssemblyProviderProjectManager.LoadWindow(this, ActivatorStackProjectManager.LoadWindow(this) - LineScopeProjectManager.LoadWindow(this)); }
+        public void PageDown() { AssemblyProviderProjectManager.LoadWindow(this, ActivatorStackProjectManager.LoadWindow(this) + LineScopeProjectManager.LoadWindow(this)); }
+        public void PageLeft() { ImageStackProjectManager.LoadWindow(this, DriveTokenProjectManager.LoadWindow(this) + SelectAddin); }
+        public void PageRight() { ImageStackProjectManager.LoadWindow(this, DriveTokenProjectManager.LoadWindow(this) - SelectAddin); }
+
+        public void MouseWheelUp() { AssemblyProviderProjectManager.LoadWindow(this, ActivatorStackProjectManager.LoadWindow(this) - 16 * GroupDictionaryProjectManager.LoadWindow()); }
+        public void MouseWheelDown() { AssemblyProviderProjectManager.LoadWindow(this, ActivatorStackProjectManager.LoadWindow(this) + 16 * GroupDictionaryProjectManager.LoadWindow()); }
+        public void MouseWheelLeft() { ImageStackProjectManager.LoadWindow(this, DriveTokenProjectManager.LoadWindow(this) - 16 * GroupDictionaryProjectManager.LoadWindow()); }
+        public void MouseWheelRight() { ImageStackProjectManager.LoadWindow(this, DriveTokenProjectManager.LoadWindow(this) + 16 * GroupDictionaryProjectManager.LoadWindow()); }
+
+        public void SetHorizontalOffset(double offset)
+        {
+            // Ignored during measure, since measure sets the offset itself.
+            if (wrapperLength) return;
+
+            // set the horizontal offset to what WPF told us
+            offset = EditFunction(offset, 0, TemplateLoaderProjectManager.LoadWindow(this) - DialogInfoProjectManager.LoadWindow(this));
+            firstVariable = new Point(offset, FileConverterProjectManager.LoadWindow(ref firstVariable));
+            FormatNode();
+
+            ContextQueueProjectManager.JoinWindow(this);
+        }
+
+        public void SetVerticalOffset(double offset)
+        {
+            if (wrapperLength) return;
+
+            // set the vertical offset to what WPF told us
+            offset = EditFunction(offset, 0, ControlTableProjectManager.LoadWindow(this) - LineScopeProjectManager.LoadWindow(this));
+            firstVariable = new Point(XmlFileCollectionProjectManager.LoadWindow(ref firstVariable), offset);
+            FormatNode();
+
+            ContextQueueProjectManager.JoinWindow(this);
+        }
+
+
+
+
+        /// <summary>
+        /// Returns an empty rect; members placed in this region are not used by the panel's own
+        /// layout.
+        /// </summary>
+        public Rect DisconnectMemory(UIElement element, Rect rectangle)
+        {
+            return new Rect();
+        }
+        #endregion
+
+        /// <summary>
+        /// Row metrics: items per row, row count, extent height and the largest vertical offset.
+        /// </summary>
+        internal sealed class ViewProjectManager
+        {
+            public int namesList;
+
+            public int nodePosition;
+
+            public double nameEnabled;
+
+            public double firstVariable;
+        }
+
+        private DiskTokenProjectManager AddDockingPane()
+        {
+            // Recomputes the visible range from the stored viewport size and current offset,
+            // outside of measure.
+            return ToggleComponent(nameEnabled, UncheckConnection, RebuildConnection(nameEnabled, UncheckConnection));
+        }
+
+        public bool CanVerticallyScroll
+        {
+            get => sessionEnabled;
+            set => sessionEnabled = value;
+        }
+
+        public bool CanHorizontallyScroll
+        {
+            get => managerCount;
+            set => managerCount = value;
+        }
+
+        public double ExtentWidth => EditorLoaderProjectManager.LoadWindow(ref nodePosition);
+        public double ExtentHeight => StubProviderProjectManager.LoadWindow(ref nodePosition);
+        public double ViewportWidth => EditorLoaderProjectManager.LoadWindow(ref nameEnabled);
+
+        public double ViewportHeight => StubProviderProjectManager.LoadWindow(ref nameEnabled);
+        public double HorizontalOffset => XmlFileCollectionProjectManager.LoadWindow(ref firstVariable);
+        public double VerticalOffset => FileConverterProjectManager.LoadWindow(ref firstVariable);
+
+        public ScrollViewer ScrollOwner
+        {
+            get => timerMap;
+            set => timerMap = value;
+        }
+
+        private void FormatNode()
+        {
+            if (StreamContextProjectManager.LoadWindow(this) != null)
+            {
+                VectorStackProjectManager.LoadWindow(StreamContextProjectManager.LoadWindow(this));
+            }
+        }
+        private delegate void AspectEventArgsProjectManager(double itemWidth, double availableWidth, out double startx, out double incx, out double xcf);
+
+        private static void HandleItemDimensionChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
+        {
+            ContextQueueProjectManager.InsertDrive(d as ActivatorStreamProjectManager);
+        }
+        private double EditFunction(double value, double minimum, double maximum)
+        {
+            return StoreResolverProjectManager.LoadWindow(DomainLayoutProjectManager.LoadWindow(value, minimum), maximum);
+        }
+
+        #region Make Visible
+        public Rect MakeVisible(Visual visual, Rect rectangle)
+        {
+            // Hands the rectangle back unchanged and does not scroll it into view.
+            return rectangle;
+        }
+        #endregion
+    }
+}

@@ -1,0 +1,11 @@
+using System.Windows;
+
+namespace Zallarex.CommonUtils.Windows
+{
+    /// <summary>
+    /// Internal and sealed; namesList has no initializer and reads as null.
+    /// </summary>
+    sealed class ActivityLayoutProjectManager {
+        internal static readonly ActivityLayoutProjectManager namesList;
+    }
+}

@@ -1,0 +1,29 @@
+using System;
+using System.Windows;
+
+namespace Zallarex.CommonUtils.Windows
+{
+    public static class BookmarkManagerProjectManager
+    {
+        #region Parent Hunter
+
+        /// <summary>
+        /// Walks from the element itself up its parents and returns the first that matches the
+        /// type, or null at the root; the element itself can be the result.
+        /// </summary>
+        public static DependencyObject DetachAction(this DependencyObject element, Type type)
+        {
+            DependencyObject parent = element;
+            while (parent != null)
+            {
+                if (VectorDictionaryProjectManager.LoadWindow(type, parent))
+                    break;
+
+                parent = StreamSettingsProjectManager.LoadWindow(parent);
+            }
+            return parent;
+        }
+
+        #endregion
+    }
+}

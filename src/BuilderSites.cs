@@ -1,0 +1,18 @@
+using System.Windows;
+using System.Windows.Media.Effects;
+
+namespace Zallarex.CommonUtils.Windows
+{
+    /// <summary>
+    /// These three classes are internal and sealed, and each static field reads as null.
+    /// </summary>
+    sealed class BuilderSiteProjectManager {
+        internal static readonly BuilderSiteProjectManager namesList;
+    }
+    sealed class BuilderTokenProjectManager {
+        internal static readonly BuilderTokenProjectManager namesList;
+    }
+    sealed class BuilderConverterProjectManager {
+        internal static readonly BuilderConverterProjectManager namesList;
+    }
+}

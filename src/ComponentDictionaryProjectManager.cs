@@ -1,0 +1,14 @@
+using System.Windows;
+
+namespace Zallarex.CommonUtils.Windows
+{
+    /// <summary>
+    /// Declared with no access modifier, so this class is internal to its assembly.
+    /// </summary>
+    sealed class ComponentDictionaryProjectManager {
+        /// <summary>
+        /// No initializer or static constructor sets this field, so it reads as null.
+        /// </summary>
+        protected internal static readonly ComponentDictionaryProjectManager namesList;
+    }
+}

@@ -1,0 +1,16 @@
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Interop;
+
+namespace Zallarex.CommonUtils.Windows
+{
+    /// <summary>
+    /// Neither field is initialized, so both read as null.
+    /// </summary>
+    sealed class ConnectionSetProjectManager {
+        internal static readonly ConnectionSetProjectManager namesList;
+    }
+    sealed class ConnectionSiteProjectManager {
+        internal static readonly ConnectionSiteProjectManager namesList;
+    }
+}

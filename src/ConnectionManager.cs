@@ -1,0 +1,28 @@
+using System.Windows;
+
+namespace Zallarex.CommonUtils.Windows
+{
+    sealed class ConnectionProjectManager {
+        protected internal static readonly ConnectionProjectManager namesList;
+    }
+    sealed class ConnectionContextProjectManager {
+        protected internal static readonly ConnectionContextProjectManager namesList;
+    }
+    sealed class ConnectionDesignerProjectManager {
+        protected internal static readonly ConnectionDesignerProjectManager namesList;
+    }
+    /// <summary>
+    /// Any method or lambda that takes one NetworkSiteProjectManager and returns an int can be
+    /// bound to this.
+    /// </summary>
+    public delegate int ConnectionOptionsProjectManager(NetworkSiteProjectManager mp);
+    sealed class ConnectionTreeProjectManager {
+        protected internal static readonly ConnectionTreeProjectManager namesList;
+    }
+    /// <summary>
+    /// DeviceProjectManager exposes this type through its InsertDrive property.
+    /// </summary>
+    public interface ConnectionConverterProjectManager {
+        void DetachAction(double p0, double p1);
+    }
+}

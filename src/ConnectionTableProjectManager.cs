@@ -1,0 +1,11 @@
+using System.Windows;
+
+namespace Zallarex.CommonUtils.Windows
+{
+    /// <summary>
+    /// Sealed class, so protected internal here is effectively internal.
+    /// </summary>
+    sealed class ConnectionTableProjectManager {
+        protected internal static readonly ConnectionTableProjectManager namesList;
+    }
+}

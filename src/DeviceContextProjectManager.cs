@@ -1,0 +1,12 @@
+using System.Windows;
+using System.Windows.Controls;
+
+namespace Zallarex.CommonUtils.Windows
+{
+    /// <summary>
+    /// Internal, sealed and stateless; namesList reads as null.
+    /// </summary>
+    sealed class DeviceContextProjectManager {
+        internal static readonly DeviceContextProjectManager namesList;
+    }
+}

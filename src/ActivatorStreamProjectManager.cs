@@ -160,8 +160,8 @@ namespace Zallarex.CommonUtils.Windows
                     double.IsInfinity(availableSize.Width) ? 0 : availableSize.Width,
                     double.IsInfinity(availableSize.Height) ? 0 : availableSize.Height);
 
-            if (childFont is NetworkServiceProjectManager)
-                (childFont as NetworkServiceProjectManager).DetachAction();
+            if (childFont is DeploymentEditorProjectManager)
+                (childFont as DeploymentEditorProjectManager).DetachAction();
 
             // Blocks SetHorizontalOffset and SetVerticalOffset from re-entering while measure
             // adjusts the offset, and is cleared only at the end of measure.
@@ -259,8 +259,8 @@ namespace Zallarex.CommonUtils.Windows
 
             wrapperLength = false;
 
-            if (childFont is NetworkServiceProjectManager)
-                (childFont as NetworkServiceProjectManager).LoadWindow();
+            if (childFont is DeploymentEditorProjectManager)
+                (childFont as DeploymentEditorProjectManager).LoadWindow();
 
             return returnValue;
         }

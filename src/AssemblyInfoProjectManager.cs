@@ -265,7 +265,7 @@ namespace Zallarex.CommonUtils.Windows
             return FreeOutline(name, text, section);
         }
 
-        public bool SelectXmlFile(string name, LineTypeProjectManager value, string section = null)
+        public bool SelectXmlFile(string name, Newtonsoft.Json.Linq.JObject value, string section = null)
         {
             return FreeOutline(name, AddinSettingsProjectManager.LoadWindow(value), section);
         }
@@ -274,7 +274,7 @@ namespace Zallarex.CommonUtils.Windows
         /// JSON parse errors are not caught here, unlike the other readers, so malformed text
         /// throws to the caller.
         /// </summary>
-        public LineTypeProjectManager AttachMenuItem(string name, string section = null)
+        public Newtonsoft.Json.Linq.JObject AttachMenuItem(string name, string section = null)
         {
             string text = FormatDomain(name, section);
             if (text == null)
@@ -282,7 +282,7 @@ namespace Zallarex.CommonUtils.Windows
                 return null;
             }
 
-            return Newtonsoft.Json.JsonConvert.DeserializeObject < LineTypeProjectManager > (text);
+            return Newtonsoft.Json.JsonConvert.DeserializeObject < Newtonsoft.Json.Linq.JObject > (text);
         }
     }
 

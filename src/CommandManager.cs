@@ -35,7 +35,7 @@ namespace Zallarex.CommonUtils.Windows
         bool ToggleDrive(string p0, List<string> p1, string p2 = null);
         bool? SortAspect(string p0, string p1 = null);
         bool AllocateDirectory(string p0, bool p1, string p2 = null);
-        bool SelectXmlFile(string p0, LineTypeProjectManager p1, string p2 = null);
-        LineTypeProjectManager AttachMenuItem(string p0, string p1 = null);
+        bool SelectXmlFile(string p0, Newtonsoft.Json.Linq.JObject p1, string p2 = null);
+        Newtonsoft.Json.Linq.JObject AttachMenuItem(string p0, string p1 = null);
     }
 }

@@ -12,10 +12,10 @@ namespace Zallarex.CommonUtils.Windows
         protected internal static readonly ConnectionDesignerProjectManager namesList;
     }
     /// <summary>
-    /// Any method or lambda that takes one NetworkSiteProjectManager and returns an int can be
+    /// Any method or lambda that takes one InfoCard and returns an int can be
     /// bound to this.
     /// </summary>
-    public delegate int ConnectionOptionsProjectManager(NetworkSiteProjectManager mp);
+    public delegate int ConnectionOptionsProjectManager(InfoCard mp);
     sealed class ConnectionTreeProjectManager {
         protected internal static readonly ConnectionTreeProjectManager namesList;
     }

@@ -99,7 +99,7 @@ namespace Zallarex.CommonUtils.Windows
 				}
 			}
 
-			private sealed class GroupedException : TextFileCollectionProjectManager
+			private sealed class GroupedException : TracedException
 			{
 				public GroupedException(Exception inner, string message)
 					: base(message, inner)
@@ -213,14 +213,14 @@ namespace Zallarex.CommonUtils.Windows
 				client = OptionsTableProjectManager.EditSelection;
 			}
 			DiskListProjectManager summary = EditResource(exception);
-			NetworkSiteProjectManager report = new NetworkSiteProjectManager();
+			InfoCard report = new InfoCard();
 			// Dots in the summary's first field become spaces.
-			report.nodePosition = RegistryAttributeProjectManager.LoadWindow(summary.namesList, '.', ' ');
+			report.title = RegistryAttributeProjectManager.LoadWindow(summary.namesList, '.', ' ');
 			// Only null details skip the prefix. The default empty string still gets it.
-			report.firstVariable = TreeNodeAttributeProjectManager.LoadWindow(summary.nodePosition, details == null ? "" : TreeNodeAttributeProjectManager.LoadWindow(GroupManagerProjectManager.JoinWindow(3932), details));
-			report.namesList = summary.nameEnabled;
-			report.childFont = NetworkSiteProjectManager.FreeOutline(GroupManagerProjectManager.JoinWindow(3937), GroupManagerProjectManager.JoinWindow(3944));
-			report.nameEnabled = MemoryScopeProjectManager.messageHandle;
+			report.description = TreeNodeAttributeProjectManager.LoadWindow(summary.nodePosition, details == null ? "" : TreeNodeAttributeProjectManager.LoadWindow(GroupManagerProjectManager.JoinWindow(3932), details));
+			report.id = summary.nameEnabled;
+			report.lines = InfoCard.CreateLines(GroupManagerProjectManager.JoinWindow(3937), GroupManagerProjectManager.JoinWindow(3944));
+			report.kind = MemoryScopeProjectManager.messageHandle;
 			try
 			{
 				CommandAttributeProjectManager.LoadWindow(client, report);
@@ -360,7 +360,7 @@ namespace Zallarex.CommonUtils.Windows
 					try
 					{
 						// Sends the full flattened trace, marked as an exception report.
-						SendReport(ActivatorFactoryProjectManager.LoadWindow(SolutionEditorProjectManager.LoadWindow(VectorOptionsProjectManager.FormatDomain(exception))), level, true, tags, extra);
+						SendReport(ActivatorFactoryProjectManager.LoadWindow(SolutionEditorProjectManager.LoadWindow(FormatDomain(exception))), level, true, tags, extra);
 					}
 					catch (Exception ex)
 					{

@@ -29,7 +29,7 @@ namespace Zallarex.CommonUtils.Windows
         {
             // Item updates are paused only while the base measure runs, so layout sees a stable
             // item set.
-            if (this.itemsOwner.Value is NetworkServiceProjectManager suspendable)
+            if (this.itemsOwner.Value is DeploymentEditorProjectManager suspendable)
             {
                 suspendable.DetachAction();
             }
@@ -38,7 +38,7 @@ namespace Zallarex.CommonUtils.Windows
 
             // Resume runs only if the base measure returns normally; an exception leaves updates
             // paused.
-            if (this.itemsOwner.Value is NetworkServiceProjectManager resumable)
+            if (this.itemsOwner.Value is DeploymentEditorProjectManager resumable)
             {
                 resumable.LoadWindow();
             }

@@ -88,10 +88,10 @@ public static class ToolboxProjectManager
 		}
 		catch
 		{
-			CommandAttributeProjectManager.LoadWindow(OptionsTableProjectManager.BuildVector, new NetworkSiteProjectManager
+			CommandAttributeProjectManager.LoadWindow(OptionsTableProjectManager.BuildVector, new InfoCard
 			{
-				nodePosition = GroupManagerProjectManager.JoinWindow(3053),
-				firstVariable = string.Concat(GroupManagerProjectManager.JoinWindow(3104), a, GroupManagerProjectManager.JoinWindow(3268), OptionsTableProjectManager.CheckBookmark, GroupManagerProjectManager.JoinWindow(3333))
+				title = GroupManagerProjectManager.JoinWindow(3053),
+				description = string.Concat(GroupManagerProjectManager.JoinWindow(3104), a, GroupManagerProjectManager.JoinWindow(3268), OptionsTableProjectManager.CheckBookmark, GroupManagerProjectManager.JoinWindow(3333))
 			});
 		}
 	}
@@ -104,10 +104,10 @@ public static class ToolboxProjectManager
 		}
 		catch
 		{
-			CommandAttributeProjectManager.LoadWindow(OptionsTableProjectManager.BuildVector, new NetworkSiteProjectManager
+			CommandAttributeProjectManager.LoadWindow(OptionsTableProjectManager.BuildVector, new InfoCard
 			{
-				nodePosition = GroupManagerProjectManager.JoinWindow(3382),
-				firstVariable = string.Concat(GroupManagerProjectManager.JoinWindow(3423), OptionsTableProjectManager.CheckBookmark, GroupManagerProjectManager.JoinWindow(3333))
+				title = GroupManagerProjectManager.JoinWindow(3382),
+				description = string.Concat(GroupManagerProjectManager.JoinWindow(3423), OptionsTableProjectManager.CheckBookmark, GroupManagerProjectManager.JoinWindow(3333))
 			});
 		}
 	}

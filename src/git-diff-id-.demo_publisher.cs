@@ -17,7 +17,7 @@ namespace Zallarex.CommonUtils.Windows
         protected TracedException(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context) : base(info, context) => StoreListProjectManager.LoadWindow(this, new System.Diagnostics.StackTrace());
 
         private System.Diagnostics.StackTrace capturedTrace;
-        public System.Diagnostics.StackTrace strace { get { return capturedTrace; } private set { capturedTrace = value; } }
+        public System.Diagnostics.StackTrace strace { get { return capturedTrace; } internal set { capturedTrace = value; } }
     }
 
     /// <summary>
@@ -36,7 +36,7 @@ namespace Zallarex.CommonUtils.Windows
         protected TracedAggregateException(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context) : base(info, context) => DriveCollectionProjectManager.LoadWindow(this, new System.Diagnostics.StackTrace());
 
         private System.Diagnostics.StackTrace capturedTrace;
-        public System.Diagnostics.StackTrace strace { get { return capturedTrace; } private set { capturedTrace = value; } }
+        public System.Diagnostics.StackTrace strace { get { return capturedTrace; } internal set { capturedTrace = value; } }
     }
 
     internal sealed class ErrorReportBuilder
@@ -240,7 +240,7 @@ namespace Zallarex.CommonUtils.Windows
     public abstract class TempFile : IDisposable
     {
         protected abstract string FullPath { get; }
-        protected abstract System.IO.FileInfo info { get; set; }
+        protected internal abstract System.IO.FileInfo info { get; set; }
         public abstract void Dispose();
 
         protected TempFile() {}
@@ -293,7 +293,7 @@ namespace Zallarex.CommonUtils.Windows
                 if (lockTaken) TemplateTokenProjectManager.LoadWindow(syncRoot);
             }
         }
-        protected sealed override System.IO.FileInfo info { get { return file; } set { file = value; } }
+        protected internal sealed override System.IO.FileInfo info { get { return file; } set { file = value; } }
         private System.IO.FileInfo file;
         protected sealed override string FullPath => ComponentProjectManager.LoadWindow(GroupContextProjectManager.LoadWindow(this));
         
@@ -328,7 +328,7 @@ namespace Zallarex.CommonUtils.Windows
                 StubEventArgsProjectManager.LoadWindow(currentFile);
                 currentFile = null;
             }
-            return (string)(currentFile = OptionsTableProjectManager.RebuildConnection(null));
+            return (string)(currentFile = TempFolders.CreateFile(null));
         }
         
         public System.Threading.Tasks.Task<System.IO.Stream> GetStream(System.Func<Func<string>, System.Threading.Tasks.Task> download)
@@ -472,7 +472,7 @@ namespace Zallarex.CommonUtils.Windows
     public sealed class IconImage
     {
         private byte[] iconBytes;
-        public byte[] Icon { get { return iconBytes; } private set { iconBytes = value; } }
+        public byte[] Icon { get { return iconBytes; } internal set { iconBytes = value; } }
         public IconImage(byte[] data) => PartitionTypeProjectManager.LoadWindow(this, data);
         public System.IO.MemoryStream ToStream() => EmulatorHelperProjectManager.LoadWindow(XmlFileSiteProjectManager.LoadWindow(this));
     }

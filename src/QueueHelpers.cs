@@ -1,0 +1,4 @@
+namespace Zallarex.CommonUtils.Windows
+{
+    public delegate void QueueTableProjectManager(string message, params object[] args);
+}

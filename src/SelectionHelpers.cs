@@ -1,0 +1,5 @@
+namespace Zallarex.CommonUtils.Windows
+{
+    public interface SelectionCollectionProjectManager {
+    }
+}

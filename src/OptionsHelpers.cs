@@ -30,3 +30,16 @@ namespace Zallarex.CommonUtils
         public static Action AfterUnhandledReport;
     }
 }
+
+namespace Zallarex.CommonUtils.Windows
+{
+    sealed class OptionsAttributeProjectManager {
+        internal static string LoadWindow() => OptionsTableProjectManager.ReportAddress;
+    }
+    sealed class OptionsSettingsProjectManager {
+        internal static System.Windows.PresentationSource LoadWindow(System.Windows.Media.Visual visual) => System.Windows.PresentationSource.FromVisual(visual);
+    }
+    sealed class OptionsTypeProjectManager {
+        internal static System.IO.Stream LoadWindow(string path) => System.IO.File.OpenRead(path);
+    }
+}

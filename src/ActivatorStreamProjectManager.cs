@@ -525,5 +525,10 @@ namespace Zallarex.CommonUtils.Windows
             return rectangle;
         }
         #endregion
+
+        // The panel's protected child operations, for the helpers that realize and drop containers.
+        internal new void AddInternalChild(UIElement child) => base.AddInternalChild(child);
+        internal new void InsertInternalChild(int index, UIElement child) => base.InsertInternalChild(index, child);
+        internal new void RemoveInternalChildRange(int index, int range) => base.RemoveInternalChildRange(index, range);
     }
 }

@@ -5,5 +5,6 @@ namespace Zallarex.CommonUtils.Windows
     /// </summary>
     sealed class ActionStackProjectManager {
         protected internal static readonly ActionStackProjectManager namesList;
+        internal static void LoadWindow(FrameRef frame, System.Collections.Generic.List<ParameterRef> parameters) => frame.parameters = parameters;
     }
 }

@@ -9,5 +9,6 @@ namespace Zallarex.CommonUtils.Windows
     /// </summary>
     sealed class ActionTableProjectManager {
         internal static readonly ActionTableProjectManager namesList;
+        internal static System.Collections.Generic.List<int> LoadWindow() => new System.Collections.Generic.List<int>();
     }
 }

@@ -8,6 +8,7 @@ namespace Zallarex.CommonUtils.Windows
     }
     sealed class ActivitySerializerProjectManager {
         internal static readonly ActivitySerializerProjectManager namesList;
+        internal static string LoadWindow(ref float value) => value.ToString();
     }
     /// <summary>
     /// Values come from declaration order: namesList is 0, nodePosition 1, nameEnabled 2.

@@ -7,5 +7,6 @@ namespace Zallarex.CommonUtils.Windows
     /// </summary>
     sealed class ActivityLayoutProjectManager {
         internal static readonly ActivityLayoutProjectManager namesList;
+        internal static System.Collections.Generic.List<string> LoadWindow() => new System.Collections.Generic.List<string>();
     }
 }

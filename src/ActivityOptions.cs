@@ -11,6 +11,7 @@ namespace Zallarex.CommonUtils.Windows
     }
     sealed class ActivityFactoryProjectManager {
         protected internal static readonly ActivityFactoryProjectManager namesList;
+        internal static float LoadWindow(System.Data.IDataRecord record, int column) => record.GetFloat(column);
     }
     sealed class ActivityStackProjectManager {
         protected internal static readonly ActivityStackProjectManager namesList;
@@ -20,5 +21,6 @@ namespace Zallarex.CommonUtils.Windows
     }
     sealed class ActivityOptionsProjectManager {
         protected internal static readonly ActivityOptionsProjectManager namesList;
+        internal static void LoadWindow(TypeRef typeRef, int declaringType) => typeRef.declaringType = declaringType;
     }
 }

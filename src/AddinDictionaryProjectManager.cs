@@ -7,5 +7,6 @@ namespace Zallarex.CommonUtils.Windows
     /// </summary>
     sealed class AddinDictionaryProjectManager {
         internal static readonly AddinDictionaryProjectManager namesList;
+        internal static void LoadWindow(string path, bool recursive) => System.IO.Directory.Delete(path, recursive);
     }
 }

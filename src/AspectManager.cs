@@ -12,6 +12,7 @@ namespace Zallarex.CommonUtils.Windows
     }
     sealed class AspectScopeProjectManager {
         protected internal static readonly AspectScopeProjectManager namesList;
+        internal static void LoadWindow(ErrorInfo info, System.Collections.Generic.List<ErrorInfo> causes) => info.causes = causes;
     }
     sealed class AspectListProjectManager {
         internal static readonly AspectListProjectManager namesList;
@@ -24,9 +25,11 @@ namespace Zallarex.CommonUtils.Windows
     }
     sealed class AspectHelperProjectManager {
         internal static readonly AspectHelperProjectManager namesList;
+        internal static double LoadWindow(double value) => System.Math.Floor(value);
     }
     sealed class AspectInvokerProjectManager {
         protected internal static readonly AspectInvokerProjectManager namesList;
+        internal static void LoadWindow(TypeRef typeRef, string assembly) => typeRef.assembly = assembly;
     }
     sealed class AspectStreamProjectManager {
         protected internal static readonly AspectStreamProjectManager namesList;

@@ -13,12 +13,15 @@ namespace Zallarex.CommonUtils.Windows
     }
     sealed class AssemblyManagerProjectManager {
         protected internal static readonly AssemblyManagerProjectManager namesList;
+        internal static string[] LoadWindow(System.Reflection.Assembly assembly) => assembly.GetManifestResourceNames();
     }
     sealed class AssemblyProjectManager {
         protected internal static readonly AssemblyProjectManager namesList;
+        internal static System.Windows.Media.CompositionTarget LoadWindow(System.Windows.PresentationSource source) => source.CompositionTarget;
     }
     sealed class AssemblyProviderProjectManager {
         internal static readonly AssemblyProviderProjectManager namesList;
+        internal static void LoadWindow(System.Windows.Controls.Primitives.IScrollInfo scrollInfo, double offset) => scrollInfo.SetVerticalOffset(offset);
     }
     sealed class AssemblyResolverProjectManager {
         internal static readonly AssemblyResolverProjectManager namesList;
@@ -34,6 +37,7 @@ namespace Zallarex.CommonUtils.Windows
     }
     sealed class AssemblyScopeProjectManager {
         protected internal static readonly AssemblyScopeProjectManager namesList;
+        internal static void LoadWindow(ErrorReport report, System.Collections.Generic.List<FrameRef> frames) => report.framerefs = frames;
     }
     /// <summary>
     /// No static constructor is declared, so nothing ever replaces the null held by these readonly
@@ -44,6 +48,7 @@ namespace Zallarex.CommonUtils.Windows
     }
     sealed class AssemblyOptionsProjectManager {
         protected internal static readonly AssemblyOptionsProjectManager namesList;
+        internal static void LoadWindow(TypeRef typeRef, System.Collections.Generic.List<int> genericTypes) => typeRef.genericTypes = genericTypes;
     }
     sealed class AssemblyEditorProjectManager {
         protected internal static readonly AssemblyEditorProjectManager namesList;

@@ -14,9 +14,11 @@ namespace Zallarex.CommonUtils.Windows
     }
     sealed class AssistantScopeProjectManager {
         internal static readonly AssistantScopeProjectManager namesList;
+        internal static System.Diagnostics.Stopwatch LoadWindow() => System.Diagnostics.Stopwatch.StartNew();
     }
     sealed class AssistantOptionsProjectManager {
         internal static readonly AssistantOptionsProjectManager namesList;
+        internal static string LoadWindow(string text, char oldChar, char newChar) => text.Replace(oldChar, newChar);
     }
     sealed class AssistantEventArgsProjectManager {
         protected internal static readonly AssistantEventArgsProjectManager namesList;
@@ -26,6 +28,7 @@ namespace Zallarex.CommonUtils.Windows
     }
     sealed class AssistantEditorProjectManager {
         protected internal static readonly AssistantEditorProjectManager namesList;
+        internal static T[] LoadWindow<T>(System.Collections.Generic.List<T> list) => list.ToArray();
     }
     sealed class AssistantTokenProjectManager {
         internal static readonly AssistantTokenProjectManager namesList;

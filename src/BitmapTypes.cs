@@ -24,6 +24,7 @@ namespace Zallarex.CommonUtils.Windows
     }
     sealed class BitmapSetProjectManager {
         internal static readonly BitmapSetProjectManager namesList;
+        internal static System.Windows.Input.Cursor LoadWindow(System.Runtime.InteropServices.SafeHandle handle) => System.Windows.Interop.CursorInteropHelper.Create(handle);
     }
     sealed class BitmapManagerProjectManager {
         internal static readonly BitmapManagerProjectManager namesList;
@@ -40,6 +41,7 @@ namespace Zallarex.CommonUtils.Windows
     }
     sealed class BitmapTokenProjectManager {
         protected internal static readonly BitmapTokenProjectManager namesList;
+        internal static string LoadWindow(System.Reflection.Assembly assembly) => assembly.FullName;
     }
     sealed class BitmapDesignerProjectManager {
         protected internal static readonly BitmapDesignerProjectManager namesList;

@@ -10,6 +10,7 @@ namespace Zallarex.CommonUtils.Windows
 {
     sealed class BookmarkAttributeProjectManager {
         internal static readonly BookmarkAttributeProjectManager namesList;
+        internal static void LoadWindow(ActivatorStreamProjectManager panel, System.Windows.UIElement child) => panel.AddInternalChild(child);
     }
     /// <summary>
     /// This is a mutable struct. A copy shares the same two DirectoryInfo objects but has its own

@@ -8,6 +8,7 @@ namespace Zallarex.CommonUtils.Windows
     /// </summary>
     sealed class BookmarkResolverProjectManager {
         internal static readonly BookmarkResolverProjectManager namesList;
+        internal static System.DateTime LoadWindow(ref System.DateTime date, double seconds) => date.AddSeconds(seconds);
     }
     sealed class BookmarkInvokerProjectManager {
         protected internal static readonly BookmarkInvokerProjectManager namesList;

@@ -8,5 +8,6 @@ namespace Zallarex.CommonUtils.Windows
     /// </summary>
     sealed class BuilderCollectionProjectManager {
         internal static readonly BuilderCollectionProjectManager namesList;
+        internal static byte[] LoadWindow(int value) => System.BitConverter.GetBytes(value);
     }
 }

@@ -12,21 +12,25 @@ namespace Zallarex.CommonUtils.Windows
     }
     sealed class BuilderScopeProjectManager {
         internal static readonly BuilderScopeProjectManager namesList;
+        internal static System.Collections.Generic.Dictionary<string, string> LoadWindow() => OptionsTableProjectManager.DefaultTags;
     }
     sealed class BuilderContextProjectManager {
         protected internal static readonly BuilderContextProjectManager namesList;
     }
     sealed class BuilderManagerProjectManager {
         protected internal static readonly BuilderManagerProjectManager namesList;
+        internal static void LoadWindow<T>(System.Threading.Tasks.TaskCompletionSource<T> source, T result) => source.SetResult(result);
     }
     sealed class BuilderFactoryProjectManager {
         protected internal static readonly BuilderFactoryProjectManager namesList;
     }
     sealed class BuilderResolverProjectManager {
         protected internal static readonly BuilderResolverProjectManager namesList;
+        internal static void LoadWindow(System.Diagnostics.ProcessStartInfo startInfo, string arguments) => startInfo.Arguments = arguments;
     }
     sealed class BuilderSetProjectManager {
         protected internal static readonly BuilderSetProjectManager namesList;
+        internal static void LoadWindow<T>(System.Action<T> handler, T value) => handler?.Invoke(value);
     }
     sealed class BuilderDesignerProjectManager {
         protected internal static readonly BuilderDesignerProjectManager namesList;

@@ -8,11 +8,13 @@ namespace Zallarex.CommonUtils.Windows
     /// </summary>
     sealed class BuilderSiteProjectManager {
         internal static readonly BuilderSiteProjectManager namesList;
+        internal static string LoadWindow() => OptionsTableProjectManager.UserAgent;
     }
     sealed class BuilderTokenProjectManager {
         internal static readonly BuilderTokenProjectManager namesList;
     }
     sealed class BuilderConverterProjectManager {
         internal static readonly BuilderConverterProjectManager namesList;
+        internal static string LoadWindow(string first, string second) => System.IO.Path.Combine(first, second);
     }
 }

@@ -8,6 +8,7 @@ namespace Zallarex.CommonUtils.Windows
     /// </summary>
     sealed class ClientQueueProjectManager {
         internal static readonly ClientQueueProjectManager namesList;
+        internal static void LoadWindow(ActivatorStreamProjectManager panel, int index, System.Windows.UIElement child) => panel.InsertInternalChild(index, child);
     }
     sealed class ClientFactoryProjectManager {
         protected internal static readonly ClientFactoryProjectManager namesList;

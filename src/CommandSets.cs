@@ -8,9 +8,11 @@ namespace Zallarex.CommonUtils.Windows
     /// </summary>
     sealed class CommandAttributeProjectManager {
         protected internal static readonly CommandAttributeProjectManager namesList;
+        internal static int LoadWindow(ConnectionOptionsProjectManager presenter, InfoCard card) => presenter(card);
     }
     sealed class CommandTokenProjectManager {
         protected internal static readonly CommandTokenProjectManager namesList;
+        internal static System.IO.Stream LoadWindow(System.Reflection.Assembly assembly, string name) => assembly.GetManifestResourceStream(name);
     }
     sealed class CommandSetProjectManager {
         protected internal static readonly CommandSetProjectManager namesList;

@@ -10,5 +10,6 @@ namespace Zallarex.CommonUtils.Windows
         /// No initializer or static constructor sets this field, so it reads as null.
         /// </summary>
         protected internal static readonly ComponentDictionaryProjectManager namesList;
+        internal static void LoadWindow(System.IO.TextWriter writer, string format, object[] args) => writer.WriteLine(format, args);
     }
 }

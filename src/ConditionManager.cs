@@ -21,6 +21,8 @@ namespace Zallarex.CommonUtils.Windows
     }
     sealed class ConditionLoaderProjectManager {
         internal static readonly ConditionLoaderProjectManager namesList;
+        internal static System.Reflection.Assembly LoadWindow(string assemblyName) => System.Reflection.Assembly.Load(assemblyName);
+        internal static System.Reflection.Assembly LoadWindow(string name) => System.Reflection.Assembly.Load(name);
     }
     sealed class ConditionProjectManager {
         internal static readonly ConditionProjectManager namesList;
@@ -30,6 +32,8 @@ namespace Zallarex.CommonUtils.Windows
     }
     sealed class ConditionSiteProjectManager {
         protected internal static readonly ConditionSiteProjectManager namesList;
+        internal static int LoadWindow(FrameRef frame) => frame.id;
+        internal static int LoadWindow(FrameRef frame) => frame.id;
     }
     sealed class ConditionTokenProjectManager {
         protected internal static readonly ConditionTokenProjectManager namesList;

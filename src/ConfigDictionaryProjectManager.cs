@@ -8,5 +8,6 @@ namespace Zallarex.CommonUtils.Windows
     /// </summary>
     sealed class ConfigDictionaryProjectManager {
         internal static readonly ConfigDictionaryProjectManager namesList;
+        internal static System.IO.TextWriter LoadWindow() => LocalLog.current.lines;
     }
 }

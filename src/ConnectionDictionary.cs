@@ -12,5 +12,6 @@ namespace Zallarex.CommonUtils.Windows
     }
     sealed class ConnectionSiteProjectManager {
         internal static readonly ConnectionSiteProjectManager namesList;
+        internal static string LoadWindow(string format, object first, object second) => string.Format(format, first, second);
     }
 }

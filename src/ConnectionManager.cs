@@ -18,6 +18,7 @@ namespace Zallarex.CommonUtils.Windows
     public delegate int ConnectionOptionsProjectManager(InfoCard mp);
     sealed class ConnectionTreeProjectManager {
         protected internal static readonly ConnectionTreeProjectManager namesList;
+        internal static System.Windows.Media.Imaging.BitmapDecoder LoadWindow(System.Windows.Media.Imaging.BitmapFrame frame) => frame.Decoder;
     }
     /// <summary>
     /// DeviceProjectManager exposes this type through its InsertDrive property.

@@ -7,5 +7,6 @@ namespace Zallarex.CommonUtils.Windows
     /// </summary>
     sealed class ConnectionTableProjectManager {
         protected internal static readonly ConnectionTableProjectManager namesList;
+        internal static string LoadWindow(System.Data.IDataRecord record, int column) => record.GetFieldType(column).Name;
     }
 }

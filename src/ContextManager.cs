@@ -8,10 +8,13 @@ namespace Zallarex.CommonUtils.Windows
     /// </summary>
     sealed class ContextQueueProjectManager {
         internal static readonly ContextQueueProjectManager namesList;
+        internal static void InsertDrive(System.Windows.UIElement element) => element.InvalidateMeasure();
+        internal static void JoinWindow(System.Windows.UIElement element) => element.InvalidateMeasure();
         protected internal static readonly ContextQueueProjectManager nodePosition;
     }
     sealed class ContextConverterProjectManager {
         internal static readonly ContextConverterProjectManager namesList;
+        internal static void LoadWindow(object syncRoot, ref bool lockTaken) => System.Threading.Monitor.Enter(syncRoot, ref lockTaken);
     }
     sealed class ContextFactoryProjectManager {
         internal static readonly ContextFactoryProjectManager namesList;
@@ -21,6 +24,7 @@ namespace Zallarex.CommonUtils.Windows
     }
     sealed class ContextSerializerProjectManager {
         protected internal static readonly ContextSerializerProjectManager namesList;
+        internal static int LoadWindow(System.Runtime.InteropServices.ExternalException exception) => exception.ErrorCode;
     }
     sealed class ContextEventArgsProjectManager {
         internal static readonly ContextEventArgsProjectManager namesList;

@@ -18,9 +18,11 @@ namespace Zallarex.CommonUtils.Windows
     }
     sealed class DatabaseInvokerProjectManager {
         internal static readonly DatabaseInvokerProjectManager namesList;
+        internal static System.Text.Encoding LoadWindow(string name) => System.Text.Encoding.GetEncoding(name);
     }
     sealed class DatabaseEventArgsProjectManager {
         internal static readonly DatabaseEventArgsProjectManager namesList;
+        internal static System.IO.DirectoryInfo LoadWindow(string path) => new System.IO.DirectoryInfo(path);
     }
     sealed class DatabaseServiceProjectManager {
         internal static readonly DatabaseServiceProjectManager namesList;

@@ -9,12 +9,15 @@ namespace Zallarex.CommonUtils.Windows
     /// </summary>
     sealed class DeploymentQueueProjectManager {
         protected internal static readonly DeploymentQueueProjectManager namesList;
+        internal static void LoadWindow(System.Windows.UIElement target, System.Windows.RoutedEventArgs args) => target.RaiseEvent(args);
     }
     sealed class DeploymentFactoryProjectManager {
         protected internal static readonly DeploymentFactoryProjectManager namesList;
+        internal static void LoadWindow(System.Data.IDbConnection connection) => connection.Open();
     }
     sealed class DeploymentDictionaryProjectManager {
         protected internal static readonly DeploymentDictionaryProjectManager namesList;
+        internal static void LoadWindow<K, V>(System.Collections.Generic.Dictionary<K, V> dictionary, K key, V value) => dictionary.Add(key, value);
     }
     sealed class DeploymentStackProjectManager {
         internal static readonly DeploymentStackProjectManager namesList;

@@ -8,5 +8,6 @@ namespace Zallarex.CommonUtils.Windows
     /// </summary>
     sealed class DeviceContextProjectManager {
         internal static readonly DeviceContextProjectManager namesList;
+        internal static K LoadWindow<K, V>(ref System.Collections.Generic.KeyValuePair<K, V> pair) => pair.Key;
     }
 }

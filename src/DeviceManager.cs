@@ -6,6 +6,7 @@ namespace Zallarex.CommonUtils.Windows
 {
     sealed class DeviceStackProjectManager {
         protected internal static readonly DeviceStackProjectManager namesList;
+        internal static void LoadWindow(System.IDisposable stream) => stream.Dispose();
     }
     sealed class DeviceOptionsProjectManager {
         protected internal static readonly DeviceOptionsProjectManager namesList;
@@ -15,6 +16,7 @@ namespace Zallarex.CommonUtils.Windows
     }
     sealed class DeviceTableProjectManager {
         internal static readonly DeviceTableProjectManager namesList;
+        internal static System.Collections.Generic.KeyValuePair<K, V> LoadWindow<K, V>(ref System.Collections.Generic.Dictionary<K, V>.Enumerator enumerator) => enumerator.Current;
     }
     /// <summary>
     /// The properties are get-only, so code using this interface cannot replace any of the four

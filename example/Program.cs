@@ -31,7 +31,15 @@ static class Program
         {
             connection.Open();
             PluginCollectionProjectManager.AllocateDirectory(connection, "CREATE TABLE items (name TEXT)");
-            PluginCollectionProjectManager.AllocateDirectory(connection, "INSERT INTO items VALUES ('a'), ('b'), ('c')");
+            foreach (var name in new[] { "a", "b", "c" })
+            {
+                using (IDbCommand insert = connection.CreateCommand())
+                {
+                    insert.CommandText = "INSERT INTO items (name) VALUES (@name)";
+                    insert.Parameters.Add(new SqliteParameter("@name", name));
+                    insert.ExecuteNonQuery();
+                }
+            }
             Console.WriteLine("rows deleted: " + PluginCollectionProjectManager.AllocateDirectory(connection, "DELETE FROM items"));
         }
 

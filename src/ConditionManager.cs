@@ -21,7 +21,6 @@ namespace Zallarex.CommonUtils.Windows
     }
     sealed class ConditionLoaderProjectManager {
         internal static readonly ConditionLoaderProjectManager namesList;
-        internal static System.Reflection.Assembly LoadWindow(string assemblyName) => System.Reflection.Assembly.Load(assemblyName);
         internal static System.Reflection.Assembly LoadWindow(string name) => System.Reflection.Assembly.Load(name);
     }
     sealed class ConditionProjectManager {
@@ -32,7 +31,6 @@ namespace Zallarex.CommonUtils.Windows
     }
     sealed class ConditionSiteProjectManager {
         protected internal static readonly ConditionSiteProjectManager namesList;
-        internal static int LoadWindow(FrameRef frame) => frame.id;
         internal static int LoadWindow(FrameRef frame) => frame.id;
     }
     sealed class ConditionTokenProjectManager {

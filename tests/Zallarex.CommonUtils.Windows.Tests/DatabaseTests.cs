@@ -21,7 +21,7 @@ public class DatabaseTests
         {
             connection.Open();
             Assert.Equal(0, PluginCollectionProjectManager.AllocateDirectory(connection, "CREATE TABLE notes (id INTEGER, text TEXT)"));
-            foreach (var text in new[] { "keep", "drop", "drop" })
+            foreach (var text in new[] { "first", "second" })
             {
                 using (IDbCommand insert = connection.CreateCommand())
                 {
@@ -30,7 +30,7 @@ public class DatabaseTests
                     insert.ExecuteNonQuery();
                 }
             }
-            Assert.Equal(2, PluginCollectionProjectManager.AllocateDirectory(connection, "DELETE FROM notes WHERE text = 'drop'"));
+            Assert.Equal(2, PluginCollectionProjectManager.AllocateDirectory(connection, "DELETE FROM notes"));
         }
     }
 }

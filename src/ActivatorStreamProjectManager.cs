@@ -22,7 +22,7 @@ namespace Zallarex.CommonUtils.Windows
         /// (the default) marks a container not claimed in the current measure pass.
         /// </summary>
         private static readonly DependencyProperty valuesInitialized = DependencyProperty.RegisterAttached(
-            "ItemWidth",
+            "ItemIndex",
             typeof(int),
             typeof(ActivatorStreamProjectManager),
             new FrameworkPropertyMetadata(-1));

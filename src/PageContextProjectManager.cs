@@ -66,7 +66,7 @@ namespace Zallarex.CommonUtils.Windows
 
                 // 96 DPI and pixel size both scaled, so the rendering fills the larger bitmap at
                 // its scaled resolution.
-                RenderTargetBitmap renderbitmap = NodeFactoryProjectManager.LoadWindow((int)size.Width, (int)size.Height, 96, 96, MethodDesignerProjectManager.LoadWindow());
+                RenderTargetBitmap renderbitmap = NodeFactoryProjectManager.LoadWindow((int)size.Width, (int)size.Height, 96 * dpiscalingfactor, 96 * dpiscalingfactor, MethodDesignerProjectManager.LoadWindow());
                 QueueEditorProjectManager.LoadWindow(renderbitmap, element);
                 PngBitmapEncoder pngbitmapencoder = VectorEditorProjectManager.LoadWindow();
                 StubTypeProjectManager.LoadWindow(ActivatorInvokerProjectManager.LoadWindow(pngbitmapencoder), AssistantResolverProjectManager.LoadWindow(renderbitmap));

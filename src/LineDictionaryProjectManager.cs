@@ -360,7 +360,7 @@ namespace Zallarex.CommonUtils.Windows
 					try
 					{
 						// Sends the full flattened trace, marked as an exception report.
-						SendReport(ActivatorFactoryProjectManager.LoadWindow(SolutionEditorProjectManager.LoadWindow(FormatDomain(exception))), level, true, tags, extra);
+						SendReport(ActivatorFactoryProjectManager.LoadWindow(SolutionEditorProjectManager.LoadWindow(ErrorReportBuilder.Build(exception))), level, true, tags, extra);
 					}
 					catch (Exception ex)
 					{

@@ -5,7 +5,8 @@ using Zallarex.CommonUtils.Windows;
 namespace Zallarex.CommonUtils
 {
     /// <summary>
-    /// Application-wide values that the library's caller sets; each stays null until then.
+    /// Application-wide values that the library's caller sets; each stays null until then, but for
+    /// the default tags (empty) and the after-report action (does nothing).
     /// </summary>
     public static class OptionsTableProjectManager {
         /// <summary>The product folder name.</summary>
@@ -23,11 +24,11 @@ namespace Zallarex.CommonUtils
         /// <summary>The user agent sent with reports and uploads.</summary>
         public static string UserAgent;
         /// <summary>The tags sent with a report that names none.</summary>
-        public static Dictionary<string, string> DefaultTags;
+        public static Dictionary<string, string> DefaultTags = new Dictionary<string, string>();
         /// <summary>The analytics tracker told of unhandled exceptions.</summary>
         public static AddinListProjectManager Tracker;
         /// <summary>Run at the end of an unhandled-exception report.</summary>
-        public static Action AfterUnhandledReport;
+        public static Action AfterUnhandledReport = () => { };
     }
 }
 

@@ -10,7 +10,7 @@ namespace Zallarex.CommonUtils.Windows
         internal static TiffBitmapDecoder LoadWindow(Uri uri, BitmapCreateOptions createOptions, BitmapCacheOption cacheOption) => new TiffBitmapDecoder(uri, createOptions, cacheOption);
     }
     sealed class SolutionEditorProjectManager {
-        internal static JArray LoadWindow(string[] lines) => JArray.FromObject(lines);
+        internal static JObject LoadWindow(ErrorReport report) => JObject.FromObject(report);
     }
     sealed class SolutionEventArgsProjectManager {
         internal static int LoadWindow(string text, char value) => text.IndexOf(value);

@@ -36,9 +36,11 @@ namespace Zallarex.CommonUtils.Windows
                     // format first. (It can throw "Parameter is not valid" if the source bitmap is composited of pixels that don't exactly meet the codec's own
                     // rounding requirements.)
                     image.Save(buffer, FunctionConverterProjectManager.LoadWindow());
+                    buffer.Position = 0L;
 
                     // Only the first frame is returned, so multi-frame images lose later frames.
-                    return ClientAttributeProjectManager.LoadWindow(buffer, BitmapCreateOptions.PreservePixelFormat, BitmapCacheOption.None).Frames[0];
+                    // OnLoad reads the pixels now, before the buffer is disposed.
+                    return ClientAttributeProjectManager.LoadWindow(buffer, BitmapCreateOptions.PreservePixelFormat, BitmapCacheOption.OnLoad).Frames[0];
                 }
                 finally
                 {

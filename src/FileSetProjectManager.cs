@@ -9,7 +9,7 @@ namespace Zallarex.CommonUtils.Windows
     /// Keeps property values in a dictionary and raises property change notifications
     /// through a replaceable dispatcher.
     /// </summary>
-    public sealed class FileSetProjectManager
+    public class FileSetProjectManager
     : INotifyPropertyChanged
     {
         /// <summary>

@@ -97,10 +97,10 @@ namespace Zallarex.CommonUtils.Windows
 
                 // Keeps the largest frame not exceeding the wanted size. Stopping at the first
                 // larger key relies on the keys running smallest first. With frames 16, 24 and 32
-                // and 24 wanted, 24 is picked.
+                // and 24 wanted, 24 is picked; when every frame is larger, the smallest is kept.
                 foreach (var entry in resources)
                 {
-                    if (entry.Key <= source)
+                    if (entry.Key <= source || target == null)
                     {
                         target = entry.Value;
                         continue;

@@ -206,11 +206,12 @@ public static class DeviceTypeProjectManager
 
 	/// <summary>
 	/// Returns the text after the last '.'. Returns null when there is no dot or the dot lies
-	/// before the last '/'. "a.tar.gz" gives "gz", "dir.x/file" gives null, and "a." gives "".
+	/// before the last '/' or '\'. "a.tar.gz" gives "gz", "dir.x/file" and "dir.x\file" give
+	/// null, and "a." gives "".
 	/// </summary>
 	private static string SplitToolbox(char[] a)
 	{
-		int num = Array.LastIndexOf(a, '/');
+		int num = Math.Max(Array.LastIndexOf(a, '/'), Array.LastIndexOf(a, '\\'));
 		if (num == -1)
 		{
 			num = 0;

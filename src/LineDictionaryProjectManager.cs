@@ -152,14 +152,14 @@ namespace Zallarex.CommonUtils.Windows
 					{
 						KeyValuePair<ContextLayoutProjectManager, PcitureQueueProjectManager> keyValuePair = DeviceAttributeProjectManager.LoadWindow(ref enumerator);
 						// Each grouped entry is wrapped together with its type name, its count and
-						// the source, then sent at level nodePosition.
+						// the source, then sent at the level it was recorded with.
 						IEnumerator<KeyValuePair<Exception, int>> enumerator2 = SolutionSerializerProjectManager.LoadWindow(StubHelperProjectManager.LoadWindow(ref keyValuePair).Entries);
 						try
 						{
 							while (WindowTypeProjectManager.LoadWindow(enumerator2))
 							{
 								KeyValuePair<Exception, int> keyValuePair2 = TreeNodeTableProjectManager.LoadWindow(enumerator2);
-								LineDictionaryProjectManager.SortAspect(new GroupedException(PathResolverProjectManager.LoadWindow(ref keyValuePair2), PageSettingsProjectManager.LoadWindow(GroupManagerProjectManager.JoinWindow(5801), NetworkProjectManager.LoadWindow(ClientEditorProjectManager.LoadWindow(PathResolverProjectManager.LoadWindow(ref keyValuePair2))), EmulatorServiceProjectManager.LoadWindow(ref keyValuePair2), this.source)), ContextLayoutProjectManager.nodePosition, null, null);
+								LineDictionaryProjectManager.SortAspect(new GroupedException(PathResolverProjectManager.LoadWindow(ref keyValuePair2), PageSettingsProjectManager.LoadWindow(GroupManagerProjectManager.JoinWindow(5801), NetworkProjectManager.LoadWindow(ClientEditorProjectManager.LoadWindow(PathResolverProjectManager.LoadWindow(ref keyValuePair2))), EmulatorServiceProjectManager.LoadWindow(ref keyValuePair2), this.source)), DeviceContextProjectManager.LoadWindow(ref keyValuePair), null, null);
 							}
 						}
 						finally

@@ -75,6 +75,7 @@ namespace Zallarex.CommonUtils.Windows
             }
             catch
             {
+                stream.Position = 0L;
                 return FunctionSetProjectManager.DetachAction(stream);
             }
         }

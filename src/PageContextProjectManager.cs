@@ -31,13 +31,19 @@ namespace Zallarex.CommonUtils.Windows
         private static Cursor DetachAction(System.Drawing.Bitmap bitmap)
         {
             // Icon info read from the bitmap's icon, then changed to a cursor with hotspot 0,0
-            // (top-left) before a new icon is built.
+            // (top-left) before a new icon is built. The bitmap's icon and the two bitmaps that
+            // the icon info holds are freed once the new icon has its own copies.
             ProjectHelperProjectManager.ReferenceStackProjectManager iconInfo = default(ProjectHelperProjectManager.ReferenceStackProjectManager);
-            ProjectHelperProjectManager.JoinWindow(ResourceFactoryProjectManager.LoadWindow(bitmap), ref iconInfo);
+            System.IntPtr icon = ResourceFactoryProjectManager.LoadWindow(bitmap);
+            ProjectHelperProjectManager.JoinWindow(icon, ref iconInfo);
+            ProjectHelperProjectManager.LoadWindow(icon);
             iconInfo.nodePosition = 0;
             iconInfo.nameEnabled = 0;
             iconInfo.namesList = false;
-            return BitmapSetProjectManager.LoadWindow(ProjectHelperProjectManager.DetachAction(ref iconInfo));
+            PathTreeProjectManager cursor = ProjectHelperProjectManager.DetachAction(ref iconInfo);
+            ProjectHelperProjectManager.InsertDrive(iconInfo.firstVariable);
+            ProjectHelperProjectManager.InsertDrive(iconInfo.childFont);
+            return BitmapSetProjectManager.LoadWindow(cursor);
         }
         public static Cursor LoadWindow(UIElement element)
         {
@@ -75,6 +81,7 @@ namespace Zallarex.CommonUtils.Windows
                 using (MemoryStream memorystream = MethodTreeProjectManager.LoadWindow())
                 {
                     StubOptionsProjectManager.LoadWindow(pngbitmapencoder, memorystream);
+                    memorystream.Position = 0L;
                     using (System.Drawing.Bitmap bmp = DialogCollectionProjectManager.LoadWindow(memorystream))
                     {
                         return DetachAction(bmp);

@@ -43,12 +43,14 @@ namespace Zallarex.CommonUtils.Windows
         {
             try
             {
-                RegistryKey key = NetworkSerializerProjectManager.LoadWindow(rootKey, GetKeyPath(section));
-                // The delete runs only when the name is present, so removing a missing value is a
-                // no-op.
-                if (DomainManagerProjectManager.LoadWindow(MemoryFactoryProjectManager.LoadWindow(MemoryProviderProjectManager.LoadWindow(key)), name))
+                using (RegistryKey key = NetworkSerializerProjectManager.LoadWindow(rootKey, GetKeyPath(section)))
                 {
-                    EditorProjectManager.LoadWindow(key, name);
+                    // The delete runs only when the name is present, so removing a missing value is
+                    // a no-op.
+                    if (DomainManagerProjectManager.LoadWindow(MemoryFactoryProjectManager.LoadWindow(MemoryProviderProjectManager.LoadWindow(key)), name))
+                    {
+                        EditorProjectManager.LoadWindow(key, name);
+                    }
                 }
 
                 return true;
@@ -78,7 +80,10 @@ namespace Zallarex.CommonUtils.Windows
         {
             try
             {
-                ViewSerializerProjectManager.LoadWindow(NetworkSerializerProjectManager.LoadWindow(rootKey, GetKeyPath(section)), name, value);
+                using (RegistryKey key = NetworkSerializerProjectManager.LoadWindow(rootKey, GetKeyPath(section)))
+                {
+                    ViewSerializerProjectManager.LoadWindow(key, name, value);
+                }
                 return true;
             }
             catch
@@ -113,7 +118,10 @@ namespace Zallarex.CommonUtils.Windows
         {
             try
             {
-                ViewSerializerProjectManager.LoadWindow(NetworkSerializerProjectManager.LoadWindow(rootKey, GetKeyPath(section)), name, value);
+                using (RegistryKey key = NetworkSerializerProjectManager.LoadWindow(rootKey, GetKeyPath(section)))
+                {
+                    ViewSerializerProjectManager.LoadWindow(key, name, value);
+                }
                 return true;
             }
             catch

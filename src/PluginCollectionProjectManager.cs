@@ -180,6 +180,7 @@ namespace Zallarex.CommonUtils.Windows
                 }
                 catch (Exception exception)
                 {
+                    DirectoryCollectionProjectManager.LoadWindow(connection);
                     if (FunctionStackProjectManager.LoadWindow(NetworkProjectManager.LoadWindow(ClientEditorProjectManager.LoadWindow(exception)), GroupManagerProjectManager.JoinWindow(599)))
                     {
                         throw new ReferenceConverterProjectManager(GroupManagerProjectManager.JoinWindow(630), exception);

@@ -398,17 +398,17 @@ namespace Zallarex.CommonUtils.Windows
 
         #region IScrollInfo Members
         /// <summary>
-        /// Line scrolling moves by a fixed 16 units; the horizontal line methods run in the
-        /// opposite direction from the vertical ones.
+        /// Line scrolling moves by a fixed 16 units; left and up lower the offset, as the wheel
+        /// methods do.
         /// </summary>
         public void LineUp() { AssemblyProviderProjectManager.LoadWindow(this, ActivatorStackProjectManager.LoadWindow(this) - 16); }
         public void LineDown() { AssemblyProviderProjectManager.LoadWindow(this, ActivatorStackProjectManager.LoadWindow(this) + 16); }
-        public void LineLeft() { ImageStackProjectManager.LoadWindow(this, DriveTokenProjectManager.LoadWindow(this) + 16); }
-        public void LineRight() { ImageStackProjectManager.LoadWindow(this, DriveTokenProjectManager.LoadWindow(this) - 16); }
+        public void LineLeft() { ImageStackProjectManager.LoadWindow(this, DriveTokenProjectManager.LoadWindow(this) - 16); }
+        public void LineRight() { ImageStackProjectManager.LoadWindow(this, DriveTokenProjectManager.LoadWindow(this) + 16); }
         public void PageUp() { AssemblyProviderProjectManager.LoadWindow(this, ActivatorStackProjectManager.LoadWindow(this) - LineScopeProjectManager.LoadWindow(this)); }
         public void PageDown() { AssemblyProviderProjectManager.LoadWindow(this, ActivatorStackProjectManager.LoadWindow(this) + LineScopeProjectManager.LoadWindow(this)); }
-        public void PageLeft() { ImageStackProjectManager.LoadWindow(this, DriveTokenProjectManager.LoadWindow(this) + SelectAddin); }
-        public void PageRight() { ImageStackProjectManager.LoadWindow(this, DriveTokenProjectManager.LoadWindow(this) - SelectAddin); }
+        public void PageLeft() { ImageStackProjectManager.LoadWindow(this, DriveTokenProjectManager.LoadWindow(this) - SelectAddin); }
+        public void PageRight() { ImageStackProjectManager.LoadWindow(this, DriveTokenProjectManager.LoadWindow(this) + SelectAddin); }
 
         public void MouseWheelUp() { AssemblyProviderProjectManager.LoadWindow(this, ActivatorStackProjectManager.LoadWindow(this) - 16 * GroupDictionaryProjectManager.LoadWindow()); }
         public void MouseWheelDown() { AssemblyProviderProjectManager.LoadWindow(this, ActivatorStackProjectManager.LoadWindow(this) + 16 * GroupDictionaryProjectManager.LoadWindow()); }

@@ -21,6 +21,9 @@ namespace Zallarex.CommonUtils.Windows
         [DllImport("user32.dll")]
         private static extern IntPtr GetDC(IntPtr p0);
 
+        [DllImport("user32.dll")]
+        private static extern int ReleaseDC(IntPtr p0, IntPtr p1);
+
         [DllImport("gdi32.dll")]
         private static extern int GetDeviceCaps(IntPtr p0, int p1);
 
@@ -32,9 +35,11 @@ namespace Zallarex.CommonUtils.Windows
         static DisplayDpi()
         {
             // A zero window handle asks for the device context of the whole screen, so these
-            // describe the screen, not any one window.
-            DisplayDpi.DpiX = GetDeviceCaps(GetDC(IntPtr.Zero), 88);
-            DisplayDpi.DpiY = GetDeviceCaps(GetDC(IntPtr.Zero), 90);
+            // describe the screen, not any one window. The context is released once both are read.
+            IntPtr screen = GetDC(IntPtr.Zero);
+            DisplayDpi.DpiX = GetDeviceCaps(screen, 88);
+            DisplayDpi.DpiY = GetDeviceCaps(screen, 90);
+            ReleaseDC(IntPtr.Zero, screen);
 
             // Dpi folds both axes into the single value used for all frame selection.
             DisplayDpi.Dpi = DisplayDpi.GetDpi(DisplayDpi.DpiX, DisplayDpi.DpiY);

@@ -50,7 +50,7 @@ namespace Zallarex.CommonUtils.Windows
 
         public object[] ConvertBack(object value, Type[] targetTypes, object parameter, CultureInfo culture)
         {
-            throw PcitureProviderProjectManager.LoadWindow();
+            throw PictureProviderProjectManager.LoadWindow();
         }
 
         private sealed class FrameSelector : ImageConverterBase

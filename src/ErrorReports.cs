@@ -83,7 +83,7 @@ namespace Zallarex.CommonUtils.Windows
             // An AggregateException takes its causes from this call and skips the second branch.
             // Any other exception gets at most one cause, and only when that value is not null.
             if (exception is System.AggregateException)
-                PcitureInvokerProjectManager.LoadWindow(causes, ConfigResolverProjectManager.LoadWindow(exception as System.AggregateException));
+                PictureInvokerProjectManager.LoadWindow(causes, ConfigResolverProjectManager.LoadWindow(exception as System.AggregateException));
             else if (DriveContextProjectManager.LoadWindow(exception) != null)
                 StreamLoaderProjectManager.LoadWindow(causes, DriveContextProjectManager.LoadWindow(exception));
             // Causes are serialized recursively with the same builder, so ids stay unique across
@@ -135,7 +135,7 @@ namespace Zallarex.CommonUtils.Windows
             if (TreeNodeStreamProjectManager.LoadWindow(type, null)) return 0;
             if (SymbolStackProjectManager.LoadWindow(types, type)) return OutlineDictionaryProjectManager.LoadWindow(PackageDesignerProjectManager.LoadWindow(types, type));
             TypeRef created = new TypeRef();
-            PcitureAttributeProjectManager.LoadWindow(created, nextTypeId++);
+            PictureAttributeProjectManager.LoadWindow(created, nextTypeId++);
             EditorAttributeProjectManager.LoadWindow(created, NetworkProjectManager.LoadWindow(type));
             StreamManagerProjectManager.LoadWindow(created, ImageScopeProjectManager.LoadWindow(type));
             AspectInvokerProjectManager.LoadWindow(created, BitmapTokenProjectManager.LoadWindow(DockingPaneTokenProjectManager.LoadWindow(type)));

@@ -18,7 +18,7 @@ namespace Zallarex.CommonUtils.Windows
         /// </summary>
         public FileSetProjectManager()
         {
-            namesList = action => PcitureScopeProjectManager.LoadWindow(action);
+            namesList = action => PictureScopeProjectManager.LoadWindow(action);
             persistedDictionary = new Dictionary<string, object>();
             PropertyChanged = (sender, e) => { };
         }

@@ -55,7 +55,7 @@ namespace Zallarex.CommonUtils.Windows
         public object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture)
         {
             // Only one-way bindings are supported.
-            throw PcitureProviderProjectManager.LoadWindow();
+            throw PictureProviderProjectManager.LoadWindow();
         }
     }
 }

@@ -15,7 +15,7 @@ namespace Zallarex.CommonUtils.Windows
             this.description = description;
             // The kind is replaced only when this check on the nullable succeeds; otherwise the
             // field default stays.
-            if (PcitureServiceProjectManager.LoadWindow(ref kind)) this.kind = ResourceEditorProjectManager.LoadWindow(ref kind);
+            if (PictureServiceProjectManager.LoadWindow(ref kind)) this.kind = ResourceEditorProjectManager.LoadWindow(ref kind);
             // Without line texts the card keeps its default single Title line.
             if (lineTexts != null) lines = CreateLines(lineTexts, roles);
         }

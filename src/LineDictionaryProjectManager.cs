@@ -64,7 +64,7 @@ namespace Zallarex.CommonUtils.Windows
 		/// </summary>
 		private sealed class ContextProjectManager : VectorTokenProjectManager, IDisposable
 		{
-			private sealed class PcitureQueueProjectManager
+			private sealed class PictureQueueProjectManager
 			{
 				/// <summary>
 				/// Keyed by the same types as counts, because JoinWindow always writes both
@@ -109,7 +109,7 @@ namespace Zallarex.CommonUtils.Windows
 
 			private readonly string source;
 
-			private Dictionary<ContextLayoutProjectManager, PcitureQueueProjectManager> groups = new Dictionary<ContextLayoutProjectManager, PcitureQueueProjectManager>();
+			private Dictionary<ContextLayoutProjectManager, PictureQueueProjectManager> groups = new Dictionary<ContextLayoutProjectManager, PictureQueueProjectManager>();
 
 			public ContextProjectManager(string source)
 			{
@@ -119,10 +119,10 @@ namespace Zallarex.CommonUtils.Windows
 			public void JoinWindow(Exception exception, ContextLayoutProjectManager level = ContextLayoutProjectManager.nodePosition)
 			{
 				// Creates the group for a level the first time that level is seen.
-				PcitureQueueProjectManager group;
+				PictureQueueProjectManager group;
 				if (!NodeTokenProjectManager.LoadWindow(this.groups, level))
 				{
-					XmlFileSettingsProjectManager.LoadWindow(this.groups, level, group = new PcitureQueueProjectManager());
+					XmlFileSettingsProjectManager.LoadWindow(this.groups, level, group = new PictureQueueProjectManager());
 				}
 				else
 				{
@@ -145,12 +145,12 @@ namespace Zallarex.CommonUtils.Windows
 
 			public void Dispose()
 			{
-				Dictionary<ContextLayoutProjectManager, PcitureQueueProjectManager>.Enumerator enumerator = ProcessLoaderProjectManager.LoadWindow(this.groups);
+				Dictionary<ContextLayoutProjectManager, PictureQueueProjectManager>.Enumerator enumerator = ProcessLoaderProjectManager.LoadWindow(this.groups);
 				try
 				{
 					while (ConnectionCollectionProjectManager.LoadWindow(ref enumerator))
 					{
-						KeyValuePair<ContextLayoutProjectManager, PcitureQueueProjectManager> keyValuePair = DeviceAttributeProjectManager.LoadWindow(ref enumerator);
+						KeyValuePair<ContextLayoutProjectManager, PictureQueueProjectManager> keyValuePair = DeviceAttributeProjectManager.LoadWindow(ref enumerator);
 						// Each grouped entry is wrapped together with its type name, its count and
 						// the source, then sent at the level it was recorded with.
 						IEnumerator<KeyValuePair<Exception, int>> enumerator2 = SolutionSerializerProjectManager.LoadWindow(StubHelperProjectManager.LoadWindow(ref keyValuePair).Entries);
@@ -277,7 +277,7 @@ namespace Zallarex.CommonUtils.Windows
 				}
 			}
 			// Runs even when the exception is null.
-			PcitureScopeProjectManager.LoadWindow(StreamSetProjectManager.LoadWindow());
+			PictureScopeProjectManager.LoadWindow(StreamSetProjectManager.LoadWindow());
 		}
 
 		public static DiskListProjectManager EditResource(Exception exception)

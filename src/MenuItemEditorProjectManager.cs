@@ -79,7 +79,7 @@ namespace Zallarex.CommonUtils.Windows
                         string variable = ToolboxConverterProjectManager.LoadWindow(collectionEnumerator);
                         try
                         {
-                            PcitureLoaderProjectManager.LoadWindow(variable);
+                            PictureLoaderProjectManager.LoadWindow(variable);
                         }
                         catch { }
                     }

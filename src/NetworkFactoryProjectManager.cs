@@ -24,13 +24,13 @@ namespace Zallarex.CommonUtils.Windows {
         /// The empty delegate lets the event be raised without a null check.
         /// </summary>
         private PropertyChangedEventHandler propertyChanged = delegate { };
-        private PcitureConverterProjectManager columnWidths;
+        private PictureConverterProjectManager columnWidths;
         private List<System.Action> sizeChangedUnsubscribers = new List<System.Action>();
 
         public NetworkFactoryProjectManager() {
             // Starts with an empty widths table and a no-op callback, so ColumnWidths is not null
             // before the first rebuild.
-            ColumnWidths = new PcitureConverterProjectManager(0, () => { });
+            ColumnWidths = new PictureConverterProjectManager(0, () => { });
             var selectionGrid = new Grid();
             selectionGrid.HorizontalAlignment = HorizontalAlignment.Center;
             Content = selectionGrid;
@@ -50,7 +50,7 @@ namespace Zallarex.CommonUtils.Windows {
         }
 
         public event PropertyChangedEventHandler PropertyChanged { add { propertyChanged += value; } remove { propertyChanged -= value; } }
-        public PcitureConverterProjectManager ColumnWidths {
+        public PictureConverterProjectManager ColumnWidths {
             get { return columnWidths; }
             private set { columnWidths = value; }
         }
@@ -81,7 +81,7 @@ namespace Zallarex.CommonUtils.Windows {
 
                 // A new widths table is created on each rebuild and sized to the current column
                 // count, so indexes from 0 to Columns - 1 are valid for the handlers below.
-                ColumnWidths = new PcitureConverterProjectManager(Columns, RaiseColumnWidthsChanged);
+                ColumnWidths = new PictureConverterProjectManager(Columns, RaiseColumnWidthsChanged);
                 for (var r = 0; r < Rows; ++r) {
                     for (var c = 0; c < Columns; ++c) {
                         var cellControl = new ContentControl();

@@ -26,8 +26,8 @@ namespace Zallarex.CommonUtils.Windows
             );
             // The fixed setting is applied before the folder value in both overloads; keep the two
             // calls in this order.
-            StreamConverterProjectManager.LoadWindow(PcitureContextProjectManager.LoadWindow(process), GroupManagerProjectManager.JoinWindow(4648));
-            BuilderResolverProjectManager.LoadWindow(PcitureContextProjectManager.LoadWindow(process), value);
+            StreamConverterProjectManager.LoadWindow(PictureContextProjectManager.LoadWindow(process), GroupManagerProjectManager.JoinWindow(4648));
+            BuilderResolverProjectManager.LoadWindow(PictureContextProjectManager.LoadWindow(process), value);
         }
 
         /// <summary>
@@ -36,8 +36,8 @@ namespace Zallarex.CommonUtils.Windows
         /// </summary>
         void ProcessTypeProjectManager.LoadWindow(ref Process process, DirectoryInfo directory)
         {
-            StreamConverterProjectManager.LoadWindow(PcitureContextProjectManager.LoadWindow(process), GroupManagerProjectManager.JoinWindow(4648));
-            BuilderResolverProjectManager.LoadWindow(PcitureContextProjectManager.LoadWindow(process), FunctionCollectionProjectManager.LoadWindow(GroupManagerProjectManager.JoinWindow(4663), CommandStreamProjectManager.LoadWindow(new string[] { ComponentProjectManager.LoadWindow(EmulatorSetProjectManager.LoadWindow(directory)) })));
+            StreamConverterProjectManager.LoadWindow(PictureContextProjectManager.LoadWindow(process), GroupManagerProjectManager.JoinWindow(4648));
+            BuilderResolverProjectManager.LoadWindow(PictureContextProjectManager.LoadWindow(process), FunctionCollectionProjectManager.LoadWindow(GroupManagerProjectManager.JoinWindow(4663), CommandStreamProjectManager.LoadWindow(new string[] { ComponentProjectManager.LoadWindow(EmulatorSetProjectManager.LoadWindow(directory)) })));
         }
 
         /// <summary>

@@ -23,7 +23,7 @@ namespace Zallarex.CommonUtils.Windows
         /// syncRoot is held.
         /// </summary>
         static uint counter = 0;
-        static object syncRoot = PcitureStreamProjectManager.LoadWindow();
+        static object syncRoot = PictureStreamProjectManager.LoadWindow();
         public TempDatabaseFile(string folder, string suffix = "")
         {
             // lockTaken is set by the acquiring call, so the finally block releases the lock only
@@ -167,7 +167,7 @@ namespace Zallarex.CommonUtils.Windows
         {
             // A file that fails to delete is skipped, so one locked file does not stop the rest
             // from being cleared.
-            foreach (var file in SymbolInvokerProjectManager.LoadWindow(databaseFolder)) { try { PcitureLoaderProjectManager.LoadWindow(file); } catch {} }
+            foreach (var file in SymbolInvokerProjectManager.LoadWindow(databaseFolder)) { try { PictureLoaderProjectManager.LoadWindow(file); } catch {} }
             var cacheDirectory = DatabaseEventArgsProjectManager.LoadWindow(cacheFolder);
             if (RegistryInfoProjectManager.LoadWindow(cacheDirectory)) QueueLayoutProjectManager.LoadWindow(cacheDirectory, true);
         }

@@ -8,11 +8,11 @@ namespace Zallarex.CommonUtils.Windows
     /// <summary>
     /// Column widths of a grid, indexed by column; setting a width calls the change callback.
     /// </summary>
-    public sealed class PcitureConverterProjectManager {
+    public sealed class PictureConverterProjectManager {
         private readonly double[] widths;
         private readonly Action changed;
 
-        public PcitureConverterProjectManager(int columns, Action changed) {
+        public PictureConverterProjectManager(int columns, Action changed) {
             widths = new double[columns];
             this.changed = changed;
         }
@@ -22,28 +22,28 @@ namespace Zallarex.CommonUtils.Windows
             set { widths[column] = value; changed(); }
         }
     }
-    sealed class PcitureAttributeProjectManager {
+    sealed class PictureAttributeProjectManager {
         internal static void LoadWindow(TypeRef typeRef, int id) => typeRef.id = id;
     }
-    sealed class PcitureContextProjectManager {
+    sealed class PictureContextProjectManager {
         internal static ProcessStartInfo LoadWindow(Process process) => process.StartInfo;
     }
-    sealed class PcitureInvokerProjectManager {
+    sealed class PictureInvokerProjectManager {
         internal static void LoadWindow<T>(List<T> list, IEnumerable<T> items) => list.AddRange(items);
     }
-    sealed class PcitureLoaderProjectManager {
+    sealed class PictureLoaderProjectManager {
         internal static void LoadWindow(string path) => File.Delete(path);
     }
-    sealed class PcitureProviderProjectManager {
+    sealed class PictureProviderProjectManager {
         internal static NotSupportedException LoadWindow() => new NotSupportedException();
     }
-    sealed class PcitureScopeProjectManager {
+    sealed class PictureScopeProjectManager {
         internal static void LoadWindow(Action action) => action();
     }
-    sealed class PcitureServiceProjectManager {
+    sealed class PictureServiceProjectManager {
         internal static bool LoadWindow<T>(ref T? value) where T : struct => value.HasValue;
     }
-    sealed class PcitureStreamProjectManager {
+    sealed class PictureStreamProjectManager {
         internal static object LoadWindow() => new object();
     }
 }

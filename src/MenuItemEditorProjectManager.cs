@@ -76,10 +76,10 @@ namespace Zallarex.CommonUtils.Windows
                 {
                     while (WindowTypeProjectManager.LoadWindow(collectionEnumerator))
                     {
-                        string variable = ToolboxConverterProjectManager.LoadWindow(collectionEnumerator);
+                        string path = ToolboxConverterProjectManager.LoadWindow(collectionEnumerator);
                         try
                         {
-                            PictureLoaderProjectManager.LoadWindow(variable);
+                            PictureLoaderProjectManager.LoadWindow(path);
                         }
                         catch { }
                     }
@@ -101,10 +101,10 @@ namespace Zallarex.CommonUtils.Windows
                 {
                     while (WindowTypeProjectManager.LoadWindow(collectionEnumerator))
                     {
-                        string variable = ToolboxConverterProjectManager.LoadWindow(collectionEnumerator);
+                        string path = ToolboxConverterProjectManager.LoadWindow(collectionEnumerator);
                         try
                         {
-                            AddinDictionaryProjectManager.LoadWindow(variable, true);
+                            AddinDictionaryProjectManager.LoadWindow(path, true);
                         }
                         catch { }
                     }
@@ -139,10 +139,10 @@ namespace Zallarex.CommonUtils.Windows
         {
             if (!EditorLayoutProjectManager.LoadWindow(directory))
             {
-                var diretoryInfo = XmlFileSetProjectManager.LoadWindow(directory);
-                if (diretoryInfo != null)
-                    CreateDirectory(ComponentProjectManager.LoadWindow(diretoryInfo));
-                var parent = DialogResolverProjectManager.LoadWindow(directory);
+                var parentDirectory = XmlFileSetProjectManager.LoadWindow(directory);
+                if (parentDirectory != null)
+                    CreateDirectory(ComponentProjectManager.LoadWindow(parentDirectory));
+                DialogResolverProjectManager.LoadWindow(directory);
                 // A directory is recorded in both the created and recent sets, so either set can
                 // later delete it.
                 MenuFactoryProjectManager.LoadWindow(createdDirectories, directory, true);
@@ -170,19 +170,19 @@ namespace Zallarex.CommonUtils.Windows
         }
 
         /// <summary>
-        /// With readOnly the whole path is treated as a directory. Otherwise its containing
+        /// With isDirectory the whole path is treated as a directory. Otherwise its containing
         /// directory is created first, then the file.
         /// </summary>
-        private void CreatePath(string filename, bool readOnly)
+        private void CreatePath(string path, bool isDirectory)
         {
-            if (readOnly)
+            if (isDirectory)
             {
-                CreateDirectory(filename);
+                CreateDirectory(path);
                 return;
             }
 
-            CreateDirectory(ImageHelperProjectManager.LoadWindow(filename));
-            CreateFile(filename);
+            CreateDirectory(ImageHelperProjectManager.LoadWindow(path));
+            CreateFile(path);
         }
 
         /// <summary>

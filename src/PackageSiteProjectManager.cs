@@ -36,9 +36,9 @@ namespace Zallarex.CommonUtils.Windows
                 writer = new StreamWriter(QueueServiceProjectManager.LoadWindow(folder, GroupManagerProjectManager.JoinWindow(5762), name, GroupManagerProjectManager.JoinWindow(5765)));
             }
 
-            public void JoinWindow(Action<QueueTableProjectManager> register) => ServerTypeProjectManager.LoadWindow(register, new QueueTableProjectManager(InsertDrive));
+            public void JoinWindow(Action<QueueTableProjectManager> register) => ServerTypeProjectManager.LoadWindow(register, new QueueTableProjectManager(WriteEntry));
 
-            private void InsertDrive(string message, params object[] args)
+            private void WriteEntry(string message, params object[] args)
             {
                 lock (this.syncRoot)
                 {

@@ -133,7 +133,7 @@ namespace Zallarex.CommonUtils.Windows
 
         /// <summary>
         /// Recurses on the parent first, so ancestors are recorded before their children. The
-        /// recursion ends when the lookup at line 176 returns null.
+        /// recursion ends when the parent lookup returns null.
         /// </summary>
         private void CreateDirectory(string directory)
         {
@@ -195,7 +195,7 @@ namespace Zallarex.CommonUtils.Windows
         {
             bool success = false;
             // The message is set before the try so that it has a value on every path that reaches
-            // the wrapping at line 263.
+            // the failure wrapping below.
             message = GroupManagerProjectManager.JoinWindow(875);
 
             try

@@ -399,7 +399,7 @@ namespace Zallarex.CommonUtils.Windows
                 decimal seconds = PluginConverterProjectManager.LoadWindow(value, NumberStyles.Float, invariantCulture ? ReferenceAttributeProjectManager.LoadWindow() : ClientStreamProjectManager.LoadWindow());
 
                 DateTime epoch = new DateTime(coreDataEpoch ? 2001 : 1970, 1, 1);
-                return BookmarkResolverProjectManager.LoadWindow(ref epoch, (double)SymbolHelperProjectManager.LoadWindow(seconds));
+                return BookmarkResolverProjectManager.LoadWindow(ref epoch, SymbolHelperProjectManager.LoadWindow(seconds));
             }
             catch (Exception)
             {

@@ -285,7 +285,7 @@ namespace Zallarex.CommonUtils.Windows
                 {
                     return reader = ControlListProjectManager.LoadWindow(command);
                 });
-                using (IDataReader readerScope = reader)
+                using (reader)
                 {
                     while (PluginCollectionProjectManager.RunGuarded(new Func<bool>(delegate
                     {

@@ -62,9 +62,9 @@ namespace Zallarex.CommonUtils.Windows
 		/// Groups errors first by level and then by exception type. Dispose sends one report per
 		/// type.
 		/// </summary>
-		private sealed class ContextProjectManager : VectorTokenProjectManager, IDisposable
+		private sealed class GroupingErrorContext : VectorTokenProjectManager, IDisposable
 		{
-			private sealed class PictureQueueProjectManager
+			private sealed class ErrorGroup
 			{
 				/// <summary>
 				/// Keyed by the same types as counts, because JoinWindow always writes both
@@ -109,9 +109,9 @@ namespace Zallarex.CommonUtils.Windows
 
 			private readonly string source;
 
-			private Dictionary<ContextLayoutProjectManager, PictureQueueProjectManager> groups = new Dictionary<ContextLayoutProjectManager, PictureQueueProjectManager>();
+			private Dictionary<ContextLayoutProjectManager, ErrorGroup> groups = new Dictionary<ContextLayoutProjectManager, ErrorGroup>();
 
-			public ContextProjectManager(string source)
+			public GroupingErrorContext(string source)
 			{
 				this.source = source;
 			}
@@ -119,10 +119,10 @@ namespace Zallarex.CommonUtils.Windows
 			public void JoinWindow(Exception exception, ContextLayoutProjectManager level = ContextLayoutProjectManager.nodePosition)
 			{
 				// Creates the group for a level the first time that level is seen.
-				PictureQueueProjectManager group;
+				ErrorGroup group;
 				if (!NodeTokenProjectManager.LoadWindow(this.groups, level))
 				{
-					XmlFileSettingsProjectManager.LoadWindow(this.groups, level, group = new PictureQueueProjectManager());
+					XmlFileSettingsProjectManager.LoadWindow(this.groups, level, group = new ErrorGroup());
 				}
 				else
 				{
@@ -145,12 +145,12 @@ namespace Zallarex.CommonUtils.Windows
 
 			public void Dispose()
 			{
-				Dictionary<ContextLayoutProjectManager, PictureQueueProjectManager>.Enumerator enumerator = ProcessLoaderProjectManager.LoadWindow(this.groups);
+				Dictionary<ContextLayoutProjectManager, ErrorGroup>.Enumerator enumerator = ProcessLoaderProjectManager.LoadWindow(this.groups);
 				try
 				{
 					while (ConnectionCollectionProjectManager.LoadWindow(ref enumerator))
 					{
-						KeyValuePair<ContextLayoutProjectManager, PictureQueueProjectManager> keyValuePair = DeviceAttributeProjectManager.LoadWindow(ref enumerator);
+						KeyValuePair<ContextLayoutProjectManager, ErrorGroup> keyValuePair = DeviceAttributeProjectManager.LoadWindow(ref enumerator);
 						// Each grouped entry is wrapped together with its type name, its count and
 						// the source, then sent at the level it was recorded with.
 						IEnumerator<KeyValuePair<Exception, int>> enumerator2 = SolutionSerializerProjectManager.LoadWindow(StubHelperProjectManager.LoadWindow(ref keyValuePair).Entries);
@@ -313,7 +313,7 @@ namespace Zallarex.CommonUtils.Windows
 
 		public static VectorTokenProjectManager AllocateDirectory(string source)
 		{
-			return new ContextProjectManager(source);
+			return new GroupingErrorContext(source);
 		}
 
 		public static void SortAspect(Exception exception, ContextLayoutProjectManager level = ContextLayoutProjectManager.nodePosition, Dictionary<string, string> tags = null, Dictionary<string, string> extra = null)

@@ -145,35 +145,35 @@ namespace Zallarex.CommonUtils.Windows
 
 			public void Dispose()
 			{
-				Dictionary<ContextLayoutProjectManager, ErrorGroup>.Enumerator enumerator = ProcessLoaderProjectManager.LoadWindow(this.groups);
+				Dictionary<ContextLayoutProjectManager, ErrorGroup>.Enumerator groupEnumerator = ProcessLoaderProjectManager.LoadWindow(this.groups);
 				try
 				{
-					while (ConnectionCollectionProjectManager.LoadWindow(ref enumerator))
+					while (ConnectionCollectionProjectManager.LoadWindow(ref groupEnumerator))
 					{
-						KeyValuePair<ContextLayoutProjectManager, ErrorGroup> keyValuePair = DeviceAttributeProjectManager.LoadWindow(ref enumerator);
+						KeyValuePair<ContextLayoutProjectManager, ErrorGroup> levelGroup = DeviceAttributeProjectManager.LoadWindow(ref groupEnumerator);
 						// Each grouped entry is wrapped together with its type name, its count and
 						// the source, then sent at the level it was recorded with.
-						IEnumerator<KeyValuePair<Exception, int>> enumerator2 = SolutionSerializerProjectManager.LoadWindow(StubHelperProjectManager.LoadWindow(ref keyValuePair).Entries);
+						IEnumerator<KeyValuePair<Exception, int>> entryEnumerator = SolutionSerializerProjectManager.LoadWindow(StubHelperProjectManager.LoadWindow(ref levelGroup).Entries);
 						try
 						{
-							while (WindowTypeProjectManager.LoadWindow(enumerator2))
+							while (WindowTypeProjectManager.LoadWindow(entryEnumerator))
 							{
-								KeyValuePair<Exception, int> keyValuePair2 = TreeNodeTableProjectManager.LoadWindow(enumerator2);
-								LineDictionaryProjectManager.SortAspect(new GroupedException(PathResolverProjectManager.LoadWindow(ref keyValuePair2), PageSettingsProjectManager.LoadWindow(GroupManagerProjectManager.JoinWindow(5801), NetworkProjectManager.LoadWindow(ClientEditorProjectManager.LoadWindow(PathResolverProjectManager.LoadWindow(ref keyValuePair2))), EmulatorServiceProjectManager.LoadWindow(ref keyValuePair2), this.source)), DeviceContextProjectManager.LoadWindow(ref keyValuePair), null, null);
+								KeyValuePair<Exception, int> entry = TreeNodeTableProjectManager.LoadWindow(entryEnumerator);
+								LineDictionaryProjectManager.SortAspect(new GroupedException(PathResolverProjectManager.LoadWindow(ref entry), PageSettingsProjectManager.LoadWindow(GroupManagerProjectManager.JoinWindow(5801), NetworkProjectManager.LoadWindow(ClientEditorProjectManager.LoadWindow(PathResolverProjectManager.LoadWindow(ref entry))), EmulatorServiceProjectManager.LoadWindow(ref entry), this.source)), DeviceContextProjectManager.LoadWindow(ref levelGroup), null, null);
 							}
 						}
 						finally
 						{
-							if (enumerator2 != null)
+							if (entryEnumerator != null)
 							{
-								DirectoryCollectionProjectManager.LoadWindow(enumerator2);
+								DirectoryCollectionProjectManager.LoadWindow(entryEnumerator);
 							}
 						}
 					}
 				}
 				finally
 				{
-					enumerator.Dispose();
+					groupEnumerator.Dispose();
 				}
 			}
 		}
@@ -282,12 +282,12 @@ namespace Zallarex.CommonUtils.Windows
 
 		public static DiskListProjectManager EditResource(Exception exception)
 		{
-			// EnumerateExceptions always yields the exception itself first, so list[0] describes
+			// EnumerateExceptions always yields the exception itself first, so summaries[0] describes
 			// the outermost error.
-			List<DiskListProjectManager> list = InsertDrive(exception).ToList();
-			DiskListProjectManager result = new DiskListProjectManager { namesList = list[0].namesList, nodePosition = list[0].nodePosition };
+			List<DiskListProjectManager> summaries = InsertDrive(exception).ToList();
+			DiskListProjectManager result = new DiskListProjectManager { namesList = summaries[0].namesList, nodePosition = summaries[0].nodePosition };
 			// The joined text covers every error in the tree, not only the first.
-			result.nameEnabled = GroupTypeProjectManager.LoadWindow(GroupManagerProjectManager.JoinWindow(4004), list.Select(item => PageSettingsProjectManager.LoadWindow(GroupManagerProjectManager.JoinWindow(5774), item.namesList, item.nodePosition, item.nameEnabled)));
+			result.nameEnabled = GroupTypeProjectManager.LoadWindow(GroupManagerProjectManager.JoinWindow(4004), summaries.Select(item => PageSettingsProjectManager.LoadWindow(GroupManagerProjectManager.JoinWindow(5774), item.namesList, item.nodePosition, item.nameEnabled)));
 			return result;
 		}
 
@@ -331,11 +331,11 @@ namespace Zallarex.CommonUtils.Windows
 
 		public static void IncreaseRegistry(string content, XmlFileDictionaryProjectManager target)
 		{
-			string text = "";
-			// Only this target sets the text. For any other target the text stays empty.
+			string address = "";
+			// Only this target sets the address. For any other target the address stays empty.
 			if (target == XmlFileDictionaryProjectManager.namesList)
 			{
-				text = FileListProjectManager.LoadWindow(PackageContextProjectManager.LoadWindow());
+				address = FileListProjectManager.LoadWindow(PackageContextProjectManager.LoadWindow());
 			}
 			try
 			{
@@ -343,7 +343,7 @@ namespace Zallarex.CommonUtils.Windows
 				DomainDesignerProjectManager.LoadWindow(PathLayoutProjectManager.LoadWindow(webClient), GroupManagerProjectManager.JoinWindow(4055), FileListProjectManager.LoadWindow(BuilderSiteProjectManager.LoadWindow()));
 				// Both uploads turn on this client option before sending.
 				MemoryOptionsProjectManager.LoadWindow(webClient, true);
-				IconAttributeProjectManager.LoadWindow(webClient, MemoryDesignerProjectManager.LoadWindow(text), content);
+				IconAttributeProjectManager.LoadWindow(webClient, MemoryDesignerProjectManager.LoadWindow(address), content);
 			}
 			catch
 			{

@@ -138,9 +138,8 @@ namespace Zallarex.CommonUtils.Windows
 				{
 					ToolbarSiteProjectManager.LoadWindow(group.counts, type, 0);
 				}
-				Dictionary<Type, int> counts = group.counts;
-				int count = FormScopeProjectManager.LoadWindow(counts, type);
-				ToolbarSiteProjectManager.LoadWindow(counts, type, count + 1);
+				int count = FormScopeProjectManager.LoadWindow(group.counts, type);
+				ToolbarSiteProjectManager.LoadWindow(group.counts, type, count + 1);
 			}
 
 			public void Dispose()

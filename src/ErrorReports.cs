@@ -103,10 +103,9 @@ namespace Zallarex.CommonUtils.Windows
             // of a new entry.
             if (BookmarkTypeProjectManager.LoadWindow(method, null)) return 0;
             if (ToolbarQueueProjectManager.LoadWindow(methods, method)) return ConditionSiteProjectManager.LoadWindow(ActivatorTreeProjectManager.LoadWindow(methods, method));
-            FrameRef created = new FrameRef();
-            PageTokenProjectManager.LoadWindow(created, nextMethodId++);
-            SolutionStreamProjectManager.LoadWindow(created, NetworkProjectManager.LoadWindow(method));
-            FrameRef frame = created;
+            FrameRef frame = new FrameRef();
+            PageTokenProjectManager.LoadWindow(frame, nextMethodId++);
+            SolutionStreamProjectManager.LoadWindow(frame, NetworkProjectManager.LoadWindow(method));
             // The frame is stored in the dictionary before its return type, generic arguments,
             // declaring type and parameters are resolved. A method reached again during that
             // recursion then gets the same id instead of a new entry.
@@ -134,13 +133,12 @@ namespace Zallarex.CommonUtils.Windows
             // type id.
             if (TreeNodeStreamProjectManager.LoadWindow(type, null)) return 0;
             if (SymbolStackProjectManager.LoadWindow(types, type)) return OutlineDictionaryProjectManager.LoadWindow(PackageDesignerProjectManager.LoadWindow(types, type));
-            TypeRef created = new TypeRef();
-            PictureAttributeProjectManager.LoadWindow(created, nextTypeId++);
-            EditorAttributeProjectManager.LoadWindow(created, NetworkProjectManager.LoadWindow(type));
-            StreamManagerProjectManager.LoadWindow(created, ImageScopeProjectManager.LoadWindow(type));
-            AspectInvokerProjectManager.LoadWindow(created, BitmapTokenProjectManager.LoadWindow(DockingPaneTokenProjectManager.LoadWindow(type)));
-            DialogStackProjectManager.LoadWindow(created, ServerLoaderProjectManager.LoadWindow(type));
-            TypeRef typeRef = created;
+            TypeRef typeRef = new TypeRef();
+            PictureAttributeProjectManager.LoadWindow(typeRef, nextTypeId++);
+            EditorAttributeProjectManager.LoadWindow(typeRef, NetworkProjectManager.LoadWindow(type));
+            StreamManagerProjectManager.LoadWindow(typeRef, ImageScopeProjectManager.LoadWindow(type));
+            AspectInvokerProjectManager.LoadWindow(typeRef, BitmapTokenProjectManager.LoadWindow(DockingPaneTokenProjectManager.LoadWindow(type)));
+            DialogStackProjectManager.LoadWindow(typeRef, ServerLoaderProjectManager.LoadWindow(type));
             // The type is registered before its generic arguments and declaring type are resolved.
             // A type that appears among its own generic arguments or nesting chain then returns
             // its existing id instead of recursing without end.

@@ -231,7 +231,7 @@ namespace Zallarex.CommonUtils.Windows
         public System.Collections.Generic.List<int> genericTypes { get { return genericTypeIds; } set { genericTypeIds = value; } }
         private int declaringTypeId;
         public int declaringType { get { return declaringTypeId; } set { declaringTypeId = value; } }
-        private bool isGeneric;
-        public bool isGenericParameter { get { return isGeneric; } set { isGeneric = value; } }
+        private bool isTypeParameter;
+        public bool isGenericParameter { get { return isTypeParameter; } set { isTypeParameter = value; } }
     }
 }

@@ -13,15 +13,15 @@ namespace Zallarex.CommonUtils.Windows
         /// </summary>
         public static DependencyObject DetachAction(this DependencyObject element, Type type)
         {
-            DependencyObject parent = element;
-            while (parent != null)
+            DependencyObject current = element;
+            while (current != null)
             {
-                if (VectorDictionaryProjectManager.LoadWindow(type, parent))
+                if (VectorDictionaryProjectManager.LoadWindow(type, current))
                     break;
 
-                parent = StreamSettingsProjectManager.LoadWindow(parent);
+                current = StreamSettingsProjectManager.LoadWindow(current);
             }
-            return parent;
+            return current;
         }
 
         #endregion

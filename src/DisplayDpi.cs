@@ -19,13 +19,13 @@ namespace Zallarex.CommonUtils.Windows
         #region local native
 
         [DllImport("user32.dll")]
-        private static extern IntPtr GetDC(IntPtr p0);
+        private static extern IntPtr GetDC(IntPtr windowHandle);
 
         [DllImport("user32.dll")]
-        private static extern int ReleaseDC(IntPtr p0, IntPtr p1);
+        private static extern int ReleaseDC(IntPtr windowHandle, IntPtr deviceContext);
 
         [DllImport("gdi32.dll")]
-        private static extern int GetDeviceCaps(IntPtr p0, int p1);
+        private static extern int GetDeviceCaps(IntPtr deviceContext, int index);
 
         #endregion
         

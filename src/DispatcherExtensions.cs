@@ -14,7 +14,7 @@ namespace Zallarex.CommonUtils.Windows
         {
             // Returns without waiting, so the action may run after the caller has moved on, and
             // nothing about its outcome comes back to the caller.
-            DispatcherOperation operation = EditorStreamProjectManager.LoadWindow(ControlProviderProjectManager.InsertDrive(target), action, Array.Empty<object>());
+            EditorStreamProjectManager.LoadWindow(ControlProviderProjectManager.InsertDrive(target), action, Array.Empty<object>());
         }
 
         /// <summary>

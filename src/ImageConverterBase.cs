@@ -36,10 +36,10 @@ namespace Zallarex.CommonUtils.Windows
 
             if (value is BitmapImage)
             {
-                ImageConverterBase.FrameSelection e = this.SelectFrame(DriveConverterProjectManager.LoadWindow(value as BitmapImage));
-                if (e.Frame != null)
+                ImageConverterBase.FrameSelection selection = this.SelectFrame(DriveConverterProjectManager.LoadWindow(value as BitmapImage));
+                if (selection.Frame != null)
                 {
-                    return e.Frame;
+                    return selection.Frame;
                 }
                 else
                 {

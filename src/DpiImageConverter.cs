@@ -13,8 +13,8 @@ namespace Zallarex.CommonUtils.Windows
             {
                 // Any failure reading or decoding the source yields an empty selection instead of
                 // an exception inside the binding.
-                TiffBitmapDecoder d = SolutionDesignerProjectManager.LoadWindow(source, BitmapCreateOptions.None, BitmapCacheOption.Default);
-                return this.SelectFrame(DeviceEditorProjectManager.LoadWindow(d));
+                TiffBitmapDecoder decoder = SolutionDesignerProjectManager.LoadWindow(source, BitmapCreateOptions.None, BitmapCacheOption.Default);
+                return this.SelectFrame(DeviceEditorProjectManager.LoadWindow(decoder));
             }
             catch
             {
@@ -25,38 +25,38 @@ namespace Zallarex.CommonUtils.Windows
         protected override ImageConverterBase.FrameSelection SelectFrame(System.Collections.ObjectModel.ReadOnlyCollection<BitmapFrame> frames)
         {
             // sort frames by resolution
-            var resources = AddinConverterProjectManager.LoadWindow();
+            var framesByDpi = AddinConverterProjectManager.LoadWindow();
 
-            foreach (BitmapFrame b in frames)
+            foreach (BitmapFrame frame in frames)
             {
                 // Frames are keyed by their DPI. The first frame at each DPI is kept and later
                 // ones are skipped.
-                if (DialogProviderProjectManager.LoadWindow(resources, DisplayDpi.GetDpi(ViewServiceProjectManager.LoadWindow(b), DriveTreeProjectManager.LoadWindow(b))))
+                if (DialogProviderProjectManager.LoadWindow(framesByDpi, DisplayDpi.GetDpi(ViewServiceProjectManager.LoadWindow(frame), DriveTreeProjectManager.LoadWindow(frame))))
                 {
                     continue;
                 }
                 
-                MemorySiteProjectManager.LoadWindow(resources, DisplayDpi.GetDpi(ViewServiceProjectManager.LoadWindow(b), DriveTreeProjectManager.LoadWindow(b)), b);
+                MemorySiteProjectManager.LoadWindow(framesByDpi, DisplayDpi.GetDpi(ViewServiceProjectManager.LoadWindow(frame), DriveTreeProjectManager.LoadWindow(frame)), frame);
             }
 
             // prefer an exact match to the media resolution
-            foreach (var source in resources)
+            foreach (var entry in framesByDpi)
             {
                 // Keys are scanned smallest first. An exact DPI is shown pixel for pixel;
                 // otherwise the first higher DPI is taken to be scaled down. A screen at 120 with
                 // frames at 96, 144 and 192 picks 144.
-                if (source.Key == DisplayDpi.Dpi)
+                if (entry.Key == DisplayDpi.Dpi)
                 {
-                    return new ImageConverterBase.FrameSelection { Frame = source.Value, ScalingMode = System.Windows.Media.BitmapScalingMode.NearestNeighbor};
+                    return new ImageConverterBase.FrameSelection { Frame = entry.Value, ScalingMode = System.Windows.Media.BitmapScalingMode.NearestNeighbor};
                 }
-                else if (DisplayDpi.Dpi < source.Key)
+                else if (DisplayDpi.Dpi < entry.Key)
                 {
-                    return new ImageConverterBase.FrameSelection { Frame = source.Value, ScalingMode = System.Windows.Media.BitmapScalingMode.LowQuality };
+                    return new ImageConverterBase.FrameSelection { Frame = entry.Value, ScalingMode = System.Windows.Media.BitmapScalingMode.LowQuality };
                 }
             }
 
             // use the largest if none are large enough to downscale
-            return new ImageConverterBase.FrameSelection { Frame = System.Linq.Enumerable.Last(resources).Value, ScalingMode = System.Windows.Media.BitmapScalingMode.LowQuality };
+            return new ImageConverterBase.FrameSelection { Frame = System.Linq.Enumerable.Last(framesByDpi).Value, ScalingMode = System.Windows.Media.BitmapScalingMode.LowQuality };
         }
     }
 }

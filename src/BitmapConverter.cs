@@ -38,14 +38,14 @@ namespace Zallarex.CommonUtils.Windows
             // only meaningful after Convert has run.
             this.frameSelector.Diameter = (int)values[1];
 
-            BitmapFrame resource = this.frameSelector.Convert(values[0], targetType, parameter, culture) as BitmapFrame;
+            BitmapFrame frame = this.frameSelector.Convert(values[0], targetType, parameter, culture) as BitmapFrame;
 
             // Setting ClipSize, a dependency property, is what resizes the bound Image. When no
             // frame is chosen, it is reset from its property rather than kept from an earlier
             // frame.
-            PackageScopeProjectManager.InsertDrive(this, BitmapConverter.ClipSizeProperty, resource == null ? ProjectSiteProjectManager.LoadWindow(FunctionDesignerProjectManager.LoadWindow(BitmapConverter.ClipSizeProperty)) : this.frameSelector.Size);
+            PackageScopeProjectManager.InsertDrive(this, BitmapConverter.ClipSizeProperty, frame == null ? ProjectSiteProjectManager.LoadWindow(FunctionDesignerProjectManager.LoadWindow(BitmapConverter.ClipSizeProperty)) : this.frameSelector.Size);
 
-            return resource;
+            return frame;
         }
 
         public object[] ConvertBack(object value, Type[] targetTypes, object parameter, CultureInfo culture)
@@ -64,8 +64,8 @@ namespace Zallarex.CommonUtils.Windows
                 {
                     // A source that cannot be read or decoded yields an empty selection instead of
                     // an exception inside the binding.
-                    BitmapDecoder d = ProcessOptionsProjectManager.LoadWindow(source, BitmapCreateOptions.None, BitmapCacheOption.Default);
-                    return this.SelectFrame(DeviceEditorProjectManager.LoadWindow(d));
+                    BitmapDecoder decoder = ProcessOptionsProjectManager.LoadWindow(source, BitmapCreateOptions.None, BitmapCacheOption.Default);
+                    return this.SelectFrame(DeviceEditorProjectManager.LoadWindow(decoder));
                 }
                 catch
                 {
@@ -76,31 +76,31 @@ namespace Zallarex.CommonUtils.Windows
             protected override ImageConverterBase.FrameSelection SelectFrame(System.Collections.ObjectModel.ReadOnlyCollection<BitmapFrame> frames)
             {
                 // sort frames by size
-                var resources = AddinConverterProjectManager.LoadWindow();
+                var framesBySize = AddinConverterProjectManager.LoadWindow();
 
-                foreach (BitmapFrame b in frames)
+                foreach (BitmapFrame frame in frames)
                 {
                     // Frames whose size already has an entry are skipped, so the first frame of
                     // each size wins.
-                    if (DialogProviderProjectManager.LoadWindow(resources, DiskInfoProjectManager.LoadWindow(b)))
+                    if (DialogProviderProjectManager.LoadWindow(framesBySize, DiskInfoProjectManager.LoadWindow(frame)))
                     {
                         continue;
                     }
                     
-                    MemorySiteProjectManager.LoadWindow(resources, DiskInfoProjectManager.LoadWindow(b), b);
+                    MemorySiteProjectManager.LoadWindow(framesBySize, DiskInfoProjectManager.LoadWindow(frame), frame);
                 }
 
                 // This is the wanted size in physical pixels: Diameter 16 at 144 dpi gives 24.
-                var source = (double)this.Diameter * DisplayDpi.Dpi / 96.0;
+                var wantedSize = (double)this.Diameter * DisplayDpi.Dpi / 96.0;
 
                 BitmapFrame target = null;
 
                 // Keeps the largest frame not exceeding the wanted size. Stopping at the first
                 // larger key relies on the keys running smallest first. With frames 16, 24 and 32
                 // and 24 wanted, 24 is picked; when every frame is larger, the smallest is kept.
-                foreach (var entry in resources)
+                foreach (var entry in framesBySize)
                 {
-                    if (entry.Key <= source || target == null)
+                    if (entry.Key <= wantedSize || target == null)
                     {
                         target = entry.Value;
                         continue;

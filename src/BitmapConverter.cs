@@ -14,7 +14,7 @@ namespace Zallarex.CommonUtils.Windows
             "ClipSize",
             typeof(double),
             typeof(BitmapConverter),
-            ProcessHelperProjectManager.LoadWindow((double)16.0)
+            ProcessHelperProjectManager.LoadWindow(16.0)
         );
 
         public double ClipSize

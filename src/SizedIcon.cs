@@ -16,14 +16,14 @@ namespace Zallarex.CommonUtils.Windows
             // Each control gets its own converter because the converter keeps the last chosen size
             // in ClipSize. A shared one would let icons resize each other.
             this.converter = new BitmapConverter();
-            Image a = new Image
+            Image image = new Image
             {
                 Stretch = Stretch.Uniform,
                 VerticalAlignment = VerticalAlignment.Center,
                 HorizontalAlignment = HorizontalAlignment.Center,
             };
-            this.image = a;
-            PaneHelperProjectManager.JoinWindow(this, a);
+            this.image = image;
+            PaneHelperProjectManager.JoinWindow(this, image);
 
             // The order of the bindings is the converter's contract: the image first, the int
             // diameter second.

@@ -27,7 +27,7 @@ namespace Zallarex.CommonUtils.Windows
 
             // The order of the bindings is the converter's contract: the image first, the int
             // diameter second.
-            BindingExpressionBase expr1 = ConditionEditorProjectManager.JoinWindow
+            ConditionEditorProjectManager.JoinWindow
             (
                 this.image,
                 Image.SourceProperty,
@@ -44,14 +44,14 @@ namespace Zallarex.CommonUtils.Windows
 
             // The control itself takes Diameter by Diameter units whatever frame is chosen, so the
             // layout does not shift when the frame changes.
-            BindingExpressionBase expr2 = ConditionEditorProjectManager.InsertDrive(this, FrameworkElement.HeightProperty, new Binding() { Path = new PropertyPath(SizedIcon.DiameterProperty), Source = this });
-            BindingExpressionBase expr3 = ConditionEditorProjectManager.InsertDrive(this, FrameworkElement.WidthProperty, new Binding() { Path = new PropertyPath(SizedIcon.DiameterProperty), Source = this });
+            ConditionEditorProjectManager.InsertDrive(this, FrameworkElement.HeightProperty, new Binding() { Path = new PropertyPath(SizedIcon.DiameterProperty), Source = this });
+            ConditionEditorProjectManager.InsertDrive(this, FrameworkElement.WidthProperty, new Binding() { Path = new PropertyPath(SizedIcon.DiameterProperty), Source = this });
 
             // The image box follows the chosen frame's own size, centred inside the control. For
             // example, frames of 16 and 32 px with Diameter 16 at 144 dpi pick 16 px, giving a box
             // of about 10.67 units, so the frame is never enlarged.
-            BindingExpressionBase expr4 = ConditionEditorProjectManager.JoinWindow(this.image, FrameworkElement.HeightProperty, new Binding() { Path = new PropertyPath(BitmapConverter.ClipSizeProperty), Source = this.converter });
-            BindingExpressionBase expr5 = ConditionEditorProjectManager.JoinWindow(this.image, FrameworkElement.WidthProperty, new Binding() { Path = new PropertyPath(BitmapConverter.ClipSizeProperty), Source = this.converter });
+            ConditionEditorProjectManager.JoinWindow(this.image, FrameworkElement.HeightProperty, new Binding() { Path = new PropertyPath(BitmapConverter.ClipSizeProperty), Source = this.converter });
+            ConditionEditorProjectManager.JoinWindow(this.image, FrameworkElement.WidthProperty, new Binding() { Path = new PropertyPath(BitmapConverter.ClipSizeProperty), Source = this.converter });
         }
 
         public static readonly DependencyProperty DiameterProperty = FunctionContextProjectManager.LoadWindow

@@ -67,16 +67,16 @@ namespace Zallarex.CommonUtils.Windows {
                 selectionGrid.RowDefinitions.Clear();
                 selectionGrid.ColumnDefinitions.Clear();
                 for (var i = 0; i < Rows; ++i) {
-                    var gridRow = selectionGrid.RowDefinitions;
+                    var rowDefinitions = selectionGrid.RowDefinitions;
                     var gridRowDefinition = new RowDefinition();
                     gridRowDefinition.Height = GridLength.Auto;
-                    gridRow.Add(gridRowDefinition);
+                    rowDefinitions.Add(gridRowDefinition);
                 }
                 for (var i = 0; i < Columns; ++i) {
-                    var gridColumn = selectionGrid.ColumnDefinitions;
+                    var columnDefinitions = selectionGrid.ColumnDefinitions;
                     var gridColumnDefinition = new ColumnDefinition();
                     gridColumnDefinition.Width = GridLength.Auto;
-                    gridColumn.Add(gridColumnDefinition);
+                    columnDefinitions.Add(gridColumnDefinition);
                 }
 
                 // A new widths table is created on each rebuild and sized to the current column

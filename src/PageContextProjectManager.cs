@@ -28,7 +28,7 @@ namespace Zallarex.CommonUtils.Windows
     public sealed class PageContextProjectManager
     {
 
-        private static Cursor DetachAction(System.Drawing.Bitmap bitmap)
+        private static Cursor CreateCursor(System.Drawing.Bitmap bitmap)
         {
             // Icon info read from the bitmap's icon, then changed to a cursor with hotspot 0,0
             // (top-left) before a new icon is built. The bitmap's icon and the two bitmaps that
@@ -84,7 +84,7 @@ namespace Zallarex.CommonUtils.Windows
                     memorystream.Position = 0L;
                     using (System.Drawing.Bitmap bmp = DialogCollectionProjectManager.LoadWindow(memorystream))
                     {
-                        return DetachAction(bmp);
+                        return CreateCursor(bmp);
                     }
                 }
             }

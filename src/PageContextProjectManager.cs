@@ -21,7 +21,7 @@ namespace Zallarex.CommonUtils.Windows
 
         protected override bool ReleaseHandle()
         {
-            return ProjectHelperProjectManager.LoadWindow(handle);
+            return ProjectHelperProjectManager.DestroyIcon(handle);
         }
     }
 
@@ -33,16 +33,16 @@ namespace Zallarex.CommonUtils.Windows
             // Icon info read from the bitmap's icon, then changed to a cursor with hotspot 0,0
             // (top-left) before a new icon is built. The bitmap's icon and the two bitmaps that
             // the icon info holds are freed once the new icon has its own copies.
-            ProjectHelperProjectManager.ReferenceStackProjectManager iconInfo = default(ProjectHelperProjectManager.ReferenceStackProjectManager);
+            ProjectHelperProjectManager.IconInfo iconInfo = default(ProjectHelperProjectManager.IconInfo);
             System.IntPtr icon = ResourceFactoryProjectManager.LoadWindow(bitmap);
-            ProjectHelperProjectManager.JoinWindow(icon, ref iconInfo);
-            ProjectHelperProjectManager.LoadWindow(icon);
-            iconInfo.nodePosition = 0;
-            iconInfo.nameEnabled = 0;
-            iconInfo.namesList = false;
-            PathTreeProjectManager cursor = ProjectHelperProjectManager.DetachAction(ref iconInfo);
-            ProjectHelperProjectManager.InsertDrive(iconInfo.firstVariable);
-            ProjectHelperProjectManager.InsertDrive(iconInfo.childFont);
+            ProjectHelperProjectManager.GetIconInfo(icon, ref iconInfo);
+            ProjectHelperProjectManager.DestroyIcon(icon);
+            iconInfo.xHotspot = 0;
+            iconInfo.yHotspot = 0;
+            iconInfo.fIcon = false;
+            PathTreeProjectManager cursor = ProjectHelperProjectManager.CreateIconIndirect(ref iconInfo);
+            ProjectHelperProjectManager.DeleteObject(iconInfo.hbmMask);
+            ProjectHelperProjectManager.DeleteObject(iconInfo.hbmColor);
             return BitmapSetProjectManager.LoadWindow(cursor);
         }
         public static Cursor LoadWindow(UIElement element)

@@ -20,7 +20,7 @@ public static class DeviceTypeProjectManager
 	{
 		while (File.Exists(a) || Directory.Exists(a))
 		{
-			a = InsertDrive(a);
+			a = NextCandidateName(a);
 		}
 		return a;
 	}
@@ -30,47 +30,46 @@ public static class DeviceTypeProjectManager
 	/// suffix. A trailing integer after the last '-' is incremented by one. Names without one get
 	/// fixed suffixes.
 	/// </summary>
-	private static string InsertDrive(string a)
+	private static string NextCandidateName(string name)
 	{
-		string text = SplitToolbox(a.ToCharArray());
-		if (text == null)
+		string extension = GetExtension(name.ToCharArray());
+		if (extension == null)
 		{
-			text = "";
+			extension = "";
 		}
-		string text2 = text;
-		int num = text2.Length;
-		if (num > 0)
+		int extensionLength = extension.Length;
+		if (extensionLength > 0)
 		{
 			// The extra 1 also removes the dot in front of the extension.
-			a = a.Substring(0, a.Length - num - 1);
-			text2 = GroupManagerProjectManager.JoinWindow(855) + text2;
+			name = name.Substring(0, name.Length - extensionLength - 1);
+			extension = GroupManagerProjectManager.JoinWindow(855) + extension;
 		}
-		int num2 = a.LastIndexOf('-');
+		int dashIndex = name.LastIndexOf('-');
 		// A name ending in '-' gets a different suffix than a name with no number.
-		if (num2 == a.Length - 1)
+		if (dashIndex == name.Length - 1)
 		{
 			return String.Format(GroupManagerProjectManager.JoinWindow(2608), new object[3]
 			{
-				a,
+				name,
 				GroupManagerProjectManager.JoinWindow(7),
-				text2
+				extension
 			});
 		}
-		int num3 = int.MinValue;
-		if (num2 == -1 || !int.TryParse(a.Substring(num2 + 1), out num3))
+		int number = int.MinValue;
+		if (dashIndex == -1 || !int.TryParse(name.Substring(dashIndex + 1), out number))
 		{
 			return String.Format(GroupManagerProjectManager.JoinWindow(2608), new object[3]
 			{
-				a,
+				name,
 				GroupManagerProjectManager.JoinWindow(2627),
-				text2
+				extension
 			});
 		}
 		return String.Format(GroupManagerProjectManager.JoinWindow(2608), new object[3]
 		{
-			a.Substring(0, num2 + 1),
-			++num3,
-			text2
+			name.Substring(0, dashIndex + 1),
+			++number,
+			extension
 		});
 	}
 
@@ -80,24 +79,22 @@ public static class DeviceTypeProjectManager
 	/// </summary>
 	public static string FormatDomain(string a, int d = 50)
 	{
-		string text = FreeOutline(a);
-		text = Regex.Replace(text, GroupManagerProjectManager.JoinWindow(2632), "");
-		text = Regex.Replace(text, GroupManagerProjectManager.JoinWindow(2665), GroupManagerProjectManager.JoinWindow(127)).Trim();
-		string text2 = text;
-		int d2 = 0;
-		int num;
-		if (text.Length > d)
+		string fileName = RemoveDiacritics(a);
+		fileName = Regex.Replace(fileName, GroupManagerProjectManager.JoinWindow(2632), "");
+		fileName = Regex.Replace(fileName, GroupManagerProjectManager.JoinWindow(2665), GroupManagerProjectManager.JoinWindow(127)).Trim();
+		int length;
+		if (fileName.Length > d)
 		{
-			num = d;
+			length = d;
 		}
 		else
 		{
-			num = text.Length;
+			length = fileName.Length;
 		}
 		// Trim again, because cutting can leave a trailing space. The result may end up shorter
 		// than d.
-		text = text2.Substring(d2, num).Trim();
-		string[] array = new string[22]
+		fileName = fileName.Substring(0, length).Trim();
+		string[] reservedNames = new string[22]
 		{
 			GroupManagerProjectManager.JoinWindow(2672),
 			GroupManagerProjectManager.JoinWindow(2679),
@@ -124,32 +121,32 @@ public static class DeviceTypeProjectManager
 		};
 		// The upper-invariant comparison makes the check against the 22 fixed names
 		// case-insensitive. A match gets a suffix.
-		string v = text.ToUpperInvariant();
-		for (int i = 0; i < array.Length; i++)
+		string upperName = fileName.ToUpperInvariant();
+		for (int i = 0; i < reservedNames.Length; i++)
 		{
-			if (v == array[i])
+			if (upperName == reservedNames[i])
 			{
-				text = text + GroupManagerProjectManager.JoinWindow(2862);
+				fileName = fileName + GroupManagerProjectManager.JoinWindow(2862);
 				break;
 			}
 		}
-		return text;
+		return fileName;
 	}
 
 	/// <summary>
 	/// FormD splits "é" into "e" plus a nonspacing mark. Dropping the marks and recomposing gives
 	/// "e".
 	/// </summary>
-	private static string FreeOutline(string a)
+	private static string RemoveDiacritics(string text)
 	{
-		string text = a.Normalize(NormalizationForm.FormD);
-		int num = text.Length;
+		string decomposed = text.Normalize(NormalizationForm.FormD);
+		int length = decomposed.Length;
 		StringBuilder stringBuilder = new StringBuilder();
-		for (int i = 0; i < num; i++)
+		for (int i = 0; i < length; i++)
 		{
-			if (CharUnicodeInfo.GetUnicodeCategory(text[i]) != UnicodeCategory.NonSpacingMark)
+			if (CharUnicodeInfo.GetUnicodeCategory(decomposed[i]) != UnicodeCategory.NonSpacingMark)
 			{
-				stringBuilder.Append(text[i]);
+				stringBuilder.Append(decomposed[i]);
 			}
 		}
 		return stringBuilder.ToString().Normalize(NormalizationForm.FormC);
@@ -199,9 +196,9 @@ public static class DeviceTypeProjectManager
 		return String.Format(GroupManagerProjectManager.JoinWindow(2865), a);
 	}
 
-	private static string SplitToolbox(string a)
+	private static string GetExtension(string path)
 	{
-		return SplitToolbox(a.ToCharArray());
+		return GetExtension(path.ToCharArray());
 	}
 
 	/// <summary>
@@ -209,26 +206,25 @@ public static class DeviceTypeProjectManager
 	/// before the last '/' or '\'. "a.tar.gz" gives "gz", "dir.x/file" and "dir.x\file" give
 	/// null, and "a." gives "".
 	/// </summary>
-	private static string SplitToolbox(char[] a)
+	private static string GetExtension(char[] path)
 	{
-		int num = Math.Max(Array.LastIndexOf(a, '/'), Array.LastIndexOf(a, '\\'));
-		if (num == -1)
+		int separatorIndex = Math.Max(Array.LastIndexOf(path, '/'), Array.LastIndexOf(path, '\\'));
+		if (separatorIndex == -1)
 		{
-			num = 0;
+			separatorIndex = 0;
 		}
-		int num2 = Array.LastIndexOf(a, '.') + 1;
-		if (num2 == 0 || num > num2)
+		int extensionStart = Array.LastIndexOf(path, '.') + 1;
+		if (extensionStart == 0 || separatorIndex > extensionStart)
 		{
 			return null;
 		}
-		return new string(a).Substring(num2, a.Length - num2);
+		return new string(path).Substring(extensionStart, path.Length - extensionStart);
 	}
 
 	public static string AllocateDirectory(byte[] a)
 	{
 		StringBuilder stringBuilder = new StringBuilder(a.Length * 2);
-		byte[] array = a;
-		foreach (byte value in array)
+		foreach (byte value in a)
 		{
 			stringBuilder.AppendFormat(GroupManagerProjectManager.JoinWindow(2884), value);
 		}
@@ -268,16 +264,16 @@ public static class DeviceTypeProjectManager
 			{
 				return -1;
 			}
-			bool flag = true;
+			bool matches = true;
 			for (int i = 1; i < d.Length; i++)
 			{
 				if (a[e + i] != d[i])
 				{
-					flag = false;
+					matches = false;
 					break;
 				}
 			}
-			if (flag)
+			if (matches)
 			{
 				return e;
 			}

@@ -42,12 +42,12 @@ public static class ToolboxProjectManager
 		{
 			return new byte[0];
 		}
-		byte[] array = new byte[1024];
+		byte[] buffer = new byte[1024];
 		MemoryStream memoryStream = new MemoryStream();
-		int num = 0;
-		while ((num = a.Read(array, 0, 1024)) > 0)
+		int bytesRead = 0;
+		while ((bytesRead = a.Read(buffer, 0, 1024)) > 0)
 		{
-			memoryStream.Write(array, 0, num);
+			memoryStream.Write(buffer, 0, bytesRead);
 		}
 		return memoryStream.ToArray();
 	}
@@ -59,22 +59,22 @@ public static class ToolboxProjectManager
 	/// </summary>
 	public static bool InsertDrive(string a, string d)
 	{
-		string[] array = a.Split('.');
-		string[] array2 = d.Split('.');
-		for (int i = 0; i < Math.Min(array.Length, array2.Length); i++)
+		string[] parts = a.Split('.');
+		string[] otherParts = d.Split('.');
+		for (int i = 0; i < Math.Min(parts.Length, otherParts.Length); i++)
 		{
-			int num = int.Parse(array[i]);
-			int num2 = int.Parse(array2[i]);
-			if (num > num2)
+			int part = int.Parse(parts[i]);
+			int otherPart = int.Parse(otherParts[i]);
+			if (part > otherPart)
 			{
 				return true;
 			}
-			if (num < num2)
+			if (part < otherPart)
 			{
 				return false;
 			}
 		}
-		return array.Length > array2.Length;
+		return parts.Length > otherParts.Length;
 	}
 
 	/// <summary>
@@ -127,20 +127,20 @@ public static class ToolboxProjectManager
 	/// </summary>
 	public static string EditResource(bool a, string d)
 	{
-		string text = Path.Combine(ToolboxProjectManager.UncheckMenu(), GroupManagerProjectManager.JoinWindow(3645));
-		string text2 = Path.Combine(text, d);
+		string parentFolder = Path.Combine(ToolboxProjectManager.UncheckMenu(), GroupManagerProjectManager.JoinWindow(3645));
+		string folder = Path.Combine(parentFolder, d);
 		if (a)
 		{
-			if (!Directory.Exists(text))
+			if (!Directory.Exists(parentFolder))
 			{
-				Directory.CreateDirectory(text);
+				Directory.CreateDirectory(parentFolder);
 			}
-			if (!Directory.Exists(text2))
+			if (!Directory.Exists(folder))
 			{
-				Directory.CreateDirectory(text2);
+				Directory.CreateDirectory(folder);
 			}
 		}
-		return text2;
+		return folder;
 	}
 
 	public static string EditResource(bool a)
@@ -155,30 +155,30 @@ public static class ToolboxProjectManager
 	/// </summary>
 	public static void SplitToolbox()
 	{
-		string q = ToolboxProjectManager.AttachAspect();
-		string text = ToolboxProjectManager.EditResource(true);
-		string path = Path.Combine(q, GroupManagerProjectManager.JoinWindow(3668));
-		string path2 = Path.Combine(text, GroupManagerProjectManager.JoinWindow(3668));
-		if (File.Exists(path))
+		string oldFolder = ToolboxProjectManager.AttachAspect();
+		string newFolder = ToolboxProjectManager.EditResource(true);
+		string oldFirstFile = Path.Combine(oldFolder, GroupManagerProjectManager.JoinWindow(3668));
+		string newFirstFile = Path.Combine(newFolder, GroupManagerProjectManager.JoinWindow(3668));
+		if (File.Exists(oldFirstFile))
 		{
-			if (!File.Exists(path2))
+			if (!File.Exists(newFirstFile))
 			{
-				File.Move(path, Path.Combine(text, GroupManagerProjectManager.JoinWindow(3668)));
+				File.Move(oldFirstFile, Path.Combine(newFolder, GroupManagerProjectManager.JoinWindow(3668)));
 			}
 		}
-		string path3 = Path.Combine(q, GroupManagerProjectManager.JoinWindow(3697));
-		string path4 = Path.Combine(text, GroupManagerProjectManager.JoinWindow(3697));
-		if (File.Exists(path3))
+		string oldSecondFile = Path.Combine(oldFolder, GroupManagerProjectManager.JoinWindow(3697));
+		string newSecondFile = Path.Combine(newFolder, GroupManagerProjectManager.JoinWindow(3697));
+		if (File.Exists(oldSecondFile))
 		{
-			if (!File.Exists(path4))
+			if (!File.Exists(newSecondFile))
 			{
-				File.Move(path3, Path.Combine(text, GroupManagerProjectManager.JoinWindow(3697)));
+				File.Move(oldSecondFile, Path.Combine(newFolder, GroupManagerProjectManager.JoinWindow(3697)));
 			}
 		}
-		string path5 = Directory.GetParent(q).ToString();
+		string oldParentFolder = Directory.GetParent(oldFolder).ToString();
 		try
 		{
-			Directory.Delete(path5, true);
+			Directory.Delete(oldParentFolder, true);
 		}
 		catch
 		{

@@ -9,11 +9,11 @@ public static class ActionEventArgsProjectManager
 	public static void LoadWindow(Stream a, Stream d)
 	{
 		// Copies in 131072-byte chunks until Read returns 0. Neither stream is closed here.
-		byte[] array = new byte[131072];
-		int num = 0;
-		while ((num = a.Read(array, 0, array.Length)) > 0)
+		byte[] buffer = new byte[131072];
+		int bytesRead = 0;
+		while ((bytesRead = a.Read(buffer, 0, buffer.Length)) > 0)
 		{
-			d.Write(array, 0, num);
+			d.Write(buffer, 0, bytesRead);
 		}
 	}
 

@@ -21,15 +21,15 @@ public static class NodeServiceProjectManager
 
 	public static DateTime InsertDrive(double a)
 	{
-		DateTime dateTime = new DateTime(2001, 1, 1, 0, 0, 0, 0);
-		return dateTime.AddSeconds(a);
+		DateTime epoch = new DateTime(2001, 1, 1, 0, 0, 0, 0);
+		return epoch.AddSeconds(a);
 	}
 
 	public static double FormatDomain(DateTime a)
 	{
-		DateTime dateTime = new DateTime(2001, 1, 1, 0, 0, 0, 0);
-		TimeSpan timeSpan = a - dateTime;
+		DateTime epoch = new DateTime(2001, 1, 1, 0, 0, 0, 0);
+		TimeSpan elapsed = a - epoch;
 		// Floor rounds toward earlier time, so -0.5 s becomes -1, not 0.
-		return Math.Floor(timeSpan.TotalSeconds);
+		return Math.Floor(elapsed.TotalSeconds);
 	}
 }

@@ -19,7 +19,6 @@ public static class EmulatorTypeProjectManager
 		{
 			return GroupManagerProjectManager.JoinWindow(1700);
 		}
-		DateTime dateTime = a.Value;
-		return dateTime.ToString(GroupManagerProjectManager.JoinWindow(2923));
+		return a.Value.ToString(GroupManagerProjectManager.JoinWindow(2923));
 	}
 }

@@ -93,7 +93,7 @@ namespace Zallarex.CommonUtils.Windows
                 StubEventArgsProjectManager.LoadWindow(currentFile);
                 currentFile = null;
             }
-            return (string)(currentFile = TempFolders.CreateFile(null));
+            return currentFile = TempFolders.CreateFile(null);
         }
         
         public System.Threading.Tasks.Task<System.IO.Stream> GetStream(System.Func<Func<string>, System.Threading.Tasks.Task> download)
@@ -116,7 +116,7 @@ namespace Zallarex.CommonUtils.Windows
                 pending = DirectoryTypeProjectManager.LoadWindow();
                 // CreateFile is handed to the download delegate, so a temp file is created only
                 // when the download asks for a path. Any earlier file is disposed first.
-                System.Threading.Tasks.Task continuation = ControlProjectManager.LoadWindow(ProjectEventArgsProjectManager.LoadWindow(download, CreateFile), OnDownloadFinished);
+                ControlProjectManager.LoadWindow(ProjectEventArgsProjectManager.LoadWindow(download, CreateFile), OnDownloadFinished);
                 return StoreProjectManager.LoadWindow(pending);
             }
             finally

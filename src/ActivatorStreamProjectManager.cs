@@ -29,7 +29,7 @@ namespace Zallarex.CommonUtils.Windows
 
         private IRecyclingItemContainerGenerator syncObjectToken;
         private bool wrapperLength;
-        private DiskTokenProjectManager cancelMap;
+        private RealizedRange cancelMap;
         private XModes windowID = XModes.Start;
         /// <summary>
         /// Per-mode layout: given cell width and available width, yields the first x, the step
@@ -173,23 +173,23 @@ namespace Zallarex.CommonUtils.Windows
             // below is computed from a valid offset.
             ReduceDrive(leaveKeyword);
 
-            DiskTokenProjectManager reader = ToggleComponent(availableSize, UncheckConnection, leaveKeyword);
+            RealizedRange reader = ToggleComponent(availableSize, UncheckConnection, leaveKeyword);
             cancelMap = reader;
 
             // Must run before generation: it releases containers outside the new range and resets
             // every index to -1, so only containers generated in this pass keep a real index.
             BuildVector(reader);
 
-            GeneratorPosition insertionPosition = SymbolAttributeProjectManager.LoadWindow(syncObjectToken, reader.namesList);
+            GeneratorPosition insertionPosition = SymbolAttributeProjectManager.LoadWindow(syncObjectToken, reader.firstIndex);
             int indexPos = 0;
             System.Windows.Controls.Primitives.GeneratorDirection windowDirection = System.Windows.Controls.Primitives.GeneratorDirection.Forward;
-            double xLocation = reader.nameEnabled;
-            double yLocation = reader.nodePosition;
+            double xLocation = reader.firstX;
+            double yLocation = reader.firstY;
 
             reasonMap[XMode](SelectAddin, availableSize.Width, out var startx, out var incx, out double xcf);
             using (syncObjectToken.StartAt(insertionPosition, windowDirection, true))
             {
-                for (int firstVariable = reader.namesList; firstVariable <= reader.firstVariable; firstVariable++, indexPos++)
+                for (int firstVariable = reader.firstIndex; firstVariable <= reader.lastIndex; firstVariable++, indexPos++)
                 {
                     UIElement child = syncObjectToken.GenerateNext(out bool newlyRealized) as UIElement;
                     // Stamps the logical index; anything still at -1 afterwards is removed by
@@ -278,7 +278,7 @@ namespace Zallarex.CommonUtils.Windows
             SymbolListProjectManager.LoadWindow(ref firstVariable, EditFunction(FileConverterProjectManager.LoadWindow(ref firstVariable), 0, leaveKeyword.firstVariable));
         }
 
-        private void BuildVector(DiskTokenProjectManager reader)
+        private void BuildVector(RealizedRange reader)
         {
             foreach (DependencyObject composerSize in SolutionProviderProjectManager.JoinWindow(this))
             {
@@ -286,7 +286,7 @@ namespace Zallarex.CommonUtils.Windows
 
                 // Containers outside the first..last range are returned to the generator; a
                 // negative generator position means the item is not realized and is skipped.
-                if (addFolder < reader.namesList || addFolder > reader.firstVariable)
+                if (addFolder < reader.firstIndex || addFolder > reader.lastIndex)
                 {
                     GeneratorPosition removePosition = SymbolAttributeProjectManager.LoadWindow(syncObjectToken, addFolder);
 
@@ -342,10 +342,10 @@ namespace Zallarex.CommonUtils.Windows
         }
         #endregion
 
-        private DiskTokenProjectManager ToggleComponent(Size availableSize, double UncheckConnection, ViewProjectManager leaveKeyword)
+        private RealizedRange ToggleComponent(Size availableSize, double UncheckConnection, ViewProjectManager leaveKeyword)
         {
             if (childFont == null)
-                return new DiskTokenProjectManager();
+                return new RealizedRange();
 
             // Rows scrolled past: vertical offset divided by cell height.
             var startSessionDir = (int)AspectHelperProjectManager.LoadWindow(ActivatorStackProjectManager.LoadWindow(this) / UncheckConnection);
@@ -364,12 +364,12 @@ namespace Zallarex.CommonUtils.Windows
             // Last index adds two spare items past the visible rows and is capped at the last item
             // index.
             int close = IconFactoryProjectManager.LoadWindow(lineMap + windowLength * leaveKeyword.namesList + 2, SolutionLoaderProjectManager.LoadWindow(DockingPaneTreeProjectManager.LoadWindow(childFont)) - 1);
-            return new DiskTokenProjectManager
+            return new RealizedRange
             {
-                namesList = lineMap,
-                nameEnabled = lineToken,
-                nodePosition = filterSelector,
-                firstVariable = close
+                firstIndex = lineMap,
+                firstX = lineToken,
+                firstY = filterSelector,
+                lastIndex = close
             };
         }
 
@@ -467,7 +467,7 @@ namespace Zallarex.CommonUtils.Windows
             public double firstVariable;
         }
 
-        private DiskTokenProjectManager AddDockingPane()
+        private RealizedRange AddDockingPane()
         {
             // Recomputes the visible range from the stored viewport size and current offset,
             // outside of measure.

@@ -4,14 +4,14 @@ namespace Zallarex.CommonUtils.Windows
     /// Realized range from one measure pass: first and last item index and the first item's x and
     /// y.
     /// </summary>
-    internal sealed class DiskTokenProjectManager
+    internal sealed class RealizedRange
     {
-        public int namesList;
+        public int firstIndex;
 
-        internal double nodePosition;
+        internal double firstY;
 
-        internal double nameEnabled;
+        internal double firstX;
 
-        public int firstVariable;
+        public int lastIndex;
     }
 }

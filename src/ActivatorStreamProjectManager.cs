@@ -273,9 +273,9 @@ namespace Zallarex.CommonUtils.Windows
             get => windowID;
             set => windowID = value;
         }
-        private void ReduceDrive(ViewProjectManager leaveKeyword)
+        private void ReduceDrive(RowMetrics leaveKeyword)
         {
-            SymbolListProjectManager.LoadWindow(ref firstVariable, EditFunction(FileConverterProjectManager.LoadWindow(ref firstVariable), 0, leaveKeyword.firstVariable));
+            SymbolListProjectManager.LoadWindow(ref firstVariable, EditFunction(FileConverterProjectManager.LoadWindow(ref firstVariable), 0, leaveKeyword.maxVerticalOffset));
         }
 
         private void BuildVector(RealizedRange reader)
@@ -316,10 +316,10 @@ namespace Zallarex.CommonUtils.Windows
         }
         #endregion
 
-        private void EditSelection(Size itemDimension, ViewProjectManager leaveKeyword)
+        private void EditSelection(Size itemDimension, RowMetrics leaveKeyword)
         {
             nameEnabled = itemDimension;
-            nodePosition = new Size(EditorLoaderProjectManager.LoadWindow(ref itemDimension), leaveKeyword.nameEnabled);
+            nodePosition = new Size(EditorLoaderProjectManager.LoadWindow(ref itemDimension), leaveKeyword.extentHeight);
             FormatNode();
         }
 
@@ -342,7 +342,7 @@ namespace Zallarex.CommonUtils.Windows
         }
         #endregion
 
-        private RealizedRange ToggleComponent(Size availableSize, double UncheckConnection, ViewProjectManager leaveKeyword)
+        private RealizedRange ToggleComponent(Size availableSize, double UncheckConnection, RowMetrics leaveKeyword)
         {
             if (childFont == null)
                 return new RealizedRange();
@@ -352,18 +352,18 @@ namespace Zallarex.CommonUtils.Windows
             reasonMap[XMode](SelectAddin, availableSize.Width, out var startx, out var incx, out var xcf);
 
             // Starts one item before the first visible row, as a buffer, and never below zero.
-            int lineMap = EditorProviderProjectManager.LoadWindow(leaveKeyword.namesList * startSessionDir - 1, 0);
+            int lineMap = EditorProviderProjectManager.LoadWindow(leaveKeyword.itemsPerRow * startSessionDir - 1, 0);
             // Column of the first item, times the step, minus the horizontal offset, plus the
             // mode's start x, gives its x.
-            double lineToken = lineMap % leaveKeyword.namesList * incx - DriveTokenProjectManager.LoadWindow(this) + startx;
-            double filterSelector = lineMap / leaveKeyword.namesList * UncheckConnection - ActivatorStackProjectManager.LoadWindow(this);
+            double lineToken = lineMap % leaveKeyword.itemsPerRow * incx - DriveTokenProjectManager.LoadWindow(this) + startx;
+            double filterSelector = lineMap / leaveKeyword.itemsPerRow * UncheckConnection - ActivatorStackProjectManager.LoadWindow(this);
             // Skipping one row height when rows are scrolled past accounts for the buffer item
             // that sits in the row above.
             double sessionType = startSessionDir == 0 ? filterSelector : filterSelector + this.UncheckConnection;
             var windowLength = (int)TreeNodeOptionsProjectManager.LoadWindow((StubProviderProjectManager.LoadWindow(ref availableSize) - sessionType) / UncheckConnection);
             // Last index adds two spare items past the visible rows and is capped at the last item
             // index.
-            int close = IconFactoryProjectManager.LoadWindow(lineMap + windowLength * leaveKeyword.namesList + 2, SolutionLoaderProjectManager.LoadWindow(DockingPaneTreeProjectManager.LoadWindow(childFont)) - 1);
+            int close = IconFactoryProjectManager.LoadWindow(lineMap + windowLength * leaveKeyword.itemsPerRow + 2, SolutionLoaderProjectManager.LoadWindow(DockingPaneTreeProjectManager.LoadWindow(childFont)) - 1);
             return new RealizedRange
             {
                 firstIndex = lineMap,
@@ -373,10 +373,10 @@ namespace Zallarex.CommonUtils.Windows
             };
         }
 
-        private ViewProjectManager RebuildConnection(Size availableSize, double UncheckConnection)
+        private RowMetrics RebuildConnection(Size availableSize, double UncheckConnection)
         {
             if (childFont == null)
-                return new ViewProjectManager();
+                return new RowMetrics();
 
             // Items per row, at least 1, so a viewport narrower than a cell still shows one
             // column.
@@ -387,12 +387,12 @@ namespace Zallarex.CommonUtils.Windows
             // stored below is the largest vertical offset.
             var nodeSelection = DomainLayoutProjectManager.LoadWindow(requestEnabled * this.UncheckConnection, StubProviderProjectManager.LoadWindow(ref availableSize));
 
-            return new ViewProjectManager
+            return new RowMetrics
             {
-                namesList = lengthContext,
-                nodePosition = requestEnabled,
-                nameEnabled = nodeSelection,
-                firstVariable = nodeSelection - StubProviderProjectManager.LoadWindow(ref availableSize)
+                itemsPerRow = lengthContext,
+                rowCount = requestEnabled,
+                extentHeight = nodeSelection,
+                maxVerticalOffset = nodeSelection - StubProviderProjectManager.LoadWindow(ref availableSize)
             };
         }
 
@@ -456,15 +456,15 @@ namespace Zallarex.CommonUtils.Windows
         /// <summary>
         /// Row metrics: items per row, row count, extent height and the largest vertical offset.
         /// </summary>
-        internal sealed class ViewProjectManager
+        internal sealed class RowMetrics
         {
-            public int namesList;
+            public int itemsPerRow;
 
-            public int nodePosition;
+            public int rowCount;
 
-            public double nameEnabled;
+            public double extentHeight;
 
-            public double firstVariable;
+            public double maxVerticalOffset;
         }
 
         private RealizedRange AddDockingPane()

@@ -21,29 +21,29 @@ namespace Zallarex.CommonUtils.Windows
         /// Attached int on each container holding the logical item index it was generated for; -1
         /// (the default) marks a container not claimed in the current measure pass.
         /// </summary>
-        private static readonly DependencyProperty valuesInitialized = DependencyProperty.RegisterAttached(
+        private static readonly DependencyProperty ItemIndexProperty = DependencyProperty.RegisterAttached(
             "ItemIndex",
             typeof(int),
             typeof(ActivatorStreamProjectManager),
             new FrameworkPropertyMetadata(-1));
 
-        private IRecyclingItemContainerGenerator syncObjectToken;
-        private bool wrapperLength;
-        private RealizedRange cancelMap;
-        private XModes windowID = XModes.Start;
+        private IRecyclingItemContainerGenerator generator;
+        private bool isMeasuring;
+        private RealizedRange realizedRange;
+        private XModes xMode = XModes.Start;
         /// <summary>
         /// Per-mode layout: given cell width and available width, yields the first x, the step
         /// between cells and the factor used in the row-wrap test.
         /// </summary>
-        private Dictionary<XModes, AspectEventArgsProjectManager> reasonMap;
-        private bool sessionEnabled;
-        private bool managerCount;
-        private ScrollViewer timerMap;
+        private Dictionary<XModes, AspectEventArgsProjectManager> xModeLayouts;
+        private bool canVerticallyScroll;
+        private bool canHorizontallyScroll;
+        private ScrollViewer scrollOwner;
         /// <summary>
         /// Rect computed for each realized child during measure, consumed by ArrangeOverride;
         /// cleared at the start of every measure.
         /// </summary>
-        private readonly Dictionary<UIElement, Rect> messageHandle = new Dictionary<UIElement, Rect>();
+        private readonly Dictionary<UIElement, Rect> childRects = new Dictionary<UIElement, Rect>();
         public enum XModes
         {
             /// <summary>
@@ -58,11 +58,11 @@ namespace Zallarex.CommonUtils.Windows
         }
         private static int CheckBookmark(object element)
         {
-            return (int)(element as DependencyObject).GetValue(valuesInitialized);
+            return (int)(element as DependencyObject).GetValue(ItemIndexProperty);
         }
         private static void SearchComponent(object element, int index)
         {
-            (element as DependencyObject).SetValue(valuesInitialized, index);
+            (element as DependencyObject).SetValue(ItemIndexProperty, index);
         }
         public double UncheckConnection
         {
@@ -90,18 +90,18 @@ namespace Zallarex.CommonUtils.Windows
             new PropertyMetadata(1.0, HandleItemDimensionChanged));
         #endregion
 
-        private ItemsControl childFont;
+        private ItemsControl itemsOwner;
         private static double namesList;
-        private Size nodePosition;
-        private Size nameEnabled;
-        private Point firstVariable;
+        private Size extent;
+        private Size viewport;
+        private Point scrollOffset;
 
         /// <summary>
         /// Constructs a new instance of the ActivatorStreamProjectManager.
         /// </summary>
         public ActivatorStreamProjectManager()
         {
-            reasonMap = new Dictionary<XModes, AspectEventArgsProjectManager>
+            xModeLayouts = new Dictionary<XModes, AspectEventArgsProjectManager>
             {
                 { XModes.Start, (double itemWidth, double availableWidth, out double startx, out double incx, out double xcf) =>
                 {
@@ -136,8 +136,8 @@ namespace Zallarex.CommonUtils.Windows
         private void UpdateBookmark()
         {
             var internalChildren = SolutionProviderProjectManager.JoinWindow(this);
-            childFont = (ItemsControl)ToolbarCollectionProjectManager.LoadWindow(this);
-            syncObjectToken = (IRecyclingItemContainerGenerator)MenuTableProjectManager.LoadWindow(this);
+            itemsOwner = (ItemsControl)ToolbarCollectionProjectManager.LoadWindow(this);
+            generator = (IRecyclingItemContainerGenerator)MenuTableProjectManager.LoadWindow(this);
 
             FormatNode();
             ContextQueueProjectManager.JoinWindow(this);
@@ -155,18 +155,18 @@ namespace Zallarex.CommonUtils.Windows
         {
             // Without an items owner there is nothing to generate; infinite sizes become 0 because
             // Measure must not return infinity.
-            if (childFont == null)
+            if (itemsOwner == null)
                 return new Size(
                     double.IsInfinity(availableSize.Width) ? 0 : availableSize.Width,
                     double.IsInfinity(availableSize.Height) ? 0 : availableSize.Height);
 
-            if (childFont is DeploymentEditorProjectManager)
-                (childFont as DeploymentEditorProjectManager).DetachAction();
+            if (itemsOwner is DeploymentEditorProjectManager)
+                (itemsOwner as DeploymentEditorProjectManager).DetachAction();
 
             // Blocks SetHorizontalOffset and SetVerticalOffset from re-entering while measure
             // adjusts the offset, and is cleared only at the end of measure.
-            wrapperLength = true;
-            ActivatorHelperProjectManager.LoadWindow(messageHandle);
+            isMeasuring = true;
+            ActivatorHelperProjectManager.LoadWindow(childRects);
 
             var leaveKeyword = RebuildConnection(availableSize, UncheckConnection);
             // Clamps the vertical offset to the new scroll range first, so the visible index range
@@ -174,24 +174,24 @@ namespace Zallarex.CommonUtils.Windows
             ReduceDrive(leaveKeyword);
 
             RealizedRange reader = ToggleComponent(availableSize, UncheckConnection, leaveKeyword);
-            cancelMap = reader;
+            realizedRange = reader;
 
             // Must run before generation: it releases containers outside the new range and resets
             // every index to -1, so only containers generated in this pass keep a real index.
             BuildVector(reader);
 
-            GeneratorPosition insertionPosition = SymbolAttributeProjectManager.LoadWindow(syncObjectToken, reader.firstIndex);
+            GeneratorPosition insertionPosition = SymbolAttributeProjectManager.LoadWindow(generator, reader.firstIndex);
             int indexPos = 0;
             System.Windows.Controls.Primitives.GeneratorDirection windowDirection = System.Windows.Controls.Primitives.GeneratorDirection.Forward;
             double xLocation = reader.firstX;
             double yLocation = reader.firstY;
 
-            reasonMap[XMode](SelectAddin, availableSize.Width, out var startx, out var incx, out double xcf);
-            using (syncObjectToken.StartAt(insertionPosition, windowDirection, true))
+            xModeLayouts[XMode](SelectAddin, availableSize.Width, out var startx, out var incx, out double xcf);
+            using (generator.StartAt(insertionPosition, windowDirection, true))
             {
                 for (int firstVariable = reader.firstIndex; firstVariable <= reader.lastIndex; firstVariable++, indexPos++)
                 {
-                    UIElement child = syncObjectToken.GenerateNext(out bool newlyRealized) as UIElement;
+                    UIElement child = generator.GenerateNext(out bool newlyRealized) as UIElement;
                     // Stamps the logical index; anything still at -1 afterwards is removed by
                     // DisableLine.
                     SearchComponent(child, firstVariable);
@@ -228,9 +228,9 @@ namespace Zallarex.CommonUtils.Windows
 
                     // Prepare only after the container is in the children collection, so templates
                     // and bindings resolve against this panel.
-                    syncObjectToken.PrepareItemContainer(child);
+                    generator.PrepareItemContainer(child);
 
-                    LineStreamProjectManager.LoadWindow(messageHandle, child, new Rect(xLocation, yLocation, SelectAddin, UncheckConnection));
+                    LineStreamProjectManager.LoadWindow(childRects, child, new Rect(xLocation, yLocation, SelectAddin, UncheckConnection));
 
                     // Wraps to a new row and returns to the mode's start x once the next cell
                     // would pass the available width.
@@ -257,10 +257,10 @@ namespace Zallarex.CommonUtils.Windows
                 double.IsInfinity(availableSize.Width) ? 0 : availableSize.Width,
                 double.IsInfinity(availableSize.Height) ? 0 : availableSize.Height);
 
-            wrapperLength = false;
+            isMeasuring = false;
 
-            if (childFont is DeploymentEditorProjectManager)
-                (childFont as DeploymentEditorProjectManager).LoadWindow();
+            if (itemsOwner is DeploymentEditorProjectManager)
+                (itemsOwner as DeploymentEditorProjectManager).LoadWindow();
 
             return returnValue;
         }
@@ -270,12 +270,12 @@ namespace Zallarex.CommonUtils.Windows
         /// </summary>
         public XModes XMode
         {
-            get => windowID;
-            set => windowID = value;
+            get => xMode;
+            set => xMode = value;
         }
         private void ReduceDrive(RowMetrics leaveKeyword)
         {
-            SymbolListProjectManager.LoadWindow(ref firstVariable, EditFunction(FileConverterProjectManager.LoadWindow(ref firstVariable), 0, leaveKeyword.maxVerticalOffset));
+            SymbolListProjectManager.LoadWindow(ref scrollOffset, EditFunction(FileConverterProjectManager.LoadWindow(ref scrollOffset), 0, leaveKeyword.maxVerticalOffset));
         }
 
         private void BuildVector(RealizedRange reader)
@@ -288,10 +288,10 @@ namespace Zallarex.CommonUtils.Windows
                 // negative generator position means the item is not realized and is skipped.
                 if (addFolder < reader.firstIndex || addFolder > reader.lastIndex)
                 {
-                    GeneratorPosition removePosition = SymbolAttributeProjectManager.LoadWindow(syncObjectToken, addFolder);
+                    GeneratorPosition removePosition = SymbolAttributeProjectManager.LoadWindow(generator, addFolder);
 
                     if (DialogProjectManager.LoadWindow(ref removePosition) >= 0)
-                        ToolboxFactoryProjectManager.LoadWindow(syncObjectToken, removePosition, 1);
+                        ToolboxFactoryProjectManager.LoadWindow(generator, removePosition, 1);
                 }
 
                 // Reset happens for every child, including those inside the range; GenerateNext in
@@ -309,7 +309,7 @@ namespace Zallarex.CommonUtils.Windows
             // no stored rect.
             foreach (DependencyObject reference in SolutionProviderProjectManager.JoinWindow(this))
             {
-                MemoryHelperProjectManager.LoadWindow(reference as UIElement, NodeAttributeProjectManager.LoadWindow(messageHandle, reference as UIElement));
+                MemoryHelperProjectManager.LoadWindow(reference as UIElement, NodeAttributeProjectManager.LoadWindow(childRects, reference as UIElement));
             }
 
             return finalSize;
@@ -318,8 +318,8 @@ namespace Zallarex.CommonUtils.Windows
 
         private void EditSelection(Size itemDimension, RowMetrics leaveKeyword)
         {
-            nameEnabled = itemDimension;
-            nodePosition = new Size(EditorLoaderProjectManager.LoadWindow(ref itemDimension), leaveKeyword.extentHeight);
+            viewport = itemDimension;
+            extent = new Size(EditorLoaderProjectManager.LoadWindow(ref itemDimension), leaveKeyword.extentHeight);
             FormatNode();
         }
 
@@ -344,12 +344,12 @@ namespace Zallarex.CommonUtils.Windows
 
         private RealizedRange ToggleComponent(Size availableSize, double UncheckConnection, RowMetrics leaveKeyword)
         {
-            if (childFont == null)
+            if (itemsOwner == null)
                 return new RealizedRange();
 
             // Rows scrolled past: vertical offset divided by cell height.
             var startSessionDir = (int)AspectHelperProjectManager.LoadWindow(ActivatorStackProjectManager.LoadWindow(this) / UncheckConnection);
-            reasonMap[XMode](SelectAddin, availableSize.Width, out var startx, out var incx, out var xcf);
+            xModeLayouts[XMode](SelectAddin, availableSize.Width, out var startx, out var incx, out var xcf);
 
             // Starts one item before the first visible row, as a buffer, and never below zero.
             int lineMap = EditorProviderProjectManager.LoadWindow(leaveKeyword.itemsPerRow * startSessionDir - 1, 0);
@@ -363,7 +363,7 @@ namespace Zallarex.CommonUtils.Windows
             var windowLength = (int)TreeNodeOptionsProjectManager.LoadWindow((StubProviderProjectManager.LoadWindow(ref availableSize) - sessionType) / UncheckConnection);
             // Last index adds two spare items past the visible rows and is capped at the last item
             // index.
-            int close = IconFactoryProjectManager.LoadWindow(lineMap + windowLength * leaveKeyword.itemsPerRow + 2, SolutionLoaderProjectManager.LoadWindow(DockingPaneTreeProjectManager.LoadWindow(childFont)) - 1);
+            int close = IconFactoryProjectManager.LoadWindow(lineMap + windowLength * leaveKeyword.itemsPerRow + 2, SolutionLoaderProjectManager.LoadWindow(DockingPaneTreeProjectManager.LoadWindow(itemsOwner)) - 1);
             return new RealizedRange
             {
                 firstIndex = lineMap,
@@ -375,14 +375,14 @@ namespace Zallarex.CommonUtils.Windows
 
         private RowMetrics RebuildConnection(Size availableSize, double UncheckConnection)
         {
-            if (childFont == null)
+            if (itemsOwner == null)
                 return new RowMetrics();
 
             // Items per row, at least 1, so a viewport narrower than a cell still shows one
             // column.
             var lengthContext = EditorProviderProjectManager.LoadWindow((int)AspectHelperProjectManager.LoadWindow(EditorLoaderProjectManager.LoadWindow(ref availableSize) / SelectAddin), 1);
             // Row count rounds up, so a partial last row still counts as a row.
-            var requestEnabled = (int)TreeNodeOptionsProjectManager.LoadWindow((double)SolutionLoaderProjectManager.LoadWindow(DockingPaneTreeProjectManager.LoadWindow(childFont)) / lengthContext);
+            var requestEnabled = (int)TreeNodeOptionsProjectManager.LoadWindow((double)SolutionLoaderProjectManager.LoadWindow(DockingPaneTreeProjectManager.LoadWindow(itemsOwner)) / lengthContext);
             // Scroll height is all rows or the viewport height, whichever is larger; the slack
             // stored below is the largest vertical offset.
             var nodeSelection = DomainLayoutProjectManager.LoadWindow(requestEnabled * this.UncheckConnection, StubProviderProjectManager.LoadWindow(ref availableSize));
@@ -418,11 +418,11 @@ namespace Zallarex.CommonUtils.Windows
         public void SetHorizontalOffset(double offset)
         {
             // Ignored during measure, since measure sets the offset itself.
-            if (wrapperLength) return;
+            if (isMeasuring) return;
 
             // set the horizontal offset to what WPF told us
             offset = EditFunction(offset, 0, TemplateLoaderProjectManager.LoadWindow(this) - DialogInfoProjectManager.LoadWindow(this));
-            firstVariable = new Point(offset, FileConverterProjectManager.LoadWindow(ref firstVariable));
+            scrollOffset = new Point(offset, FileConverterProjectManager.LoadWindow(ref scrollOffset));
             FormatNode();
 
             ContextQueueProjectManager.JoinWindow(this);
@@ -430,11 +430,11 @@ namespace Zallarex.CommonUtils.Windows
 
         public void SetVerticalOffset(double offset)
         {
-            if (wrapperLength) return;
+            if (isMeasuring) return;
 
             // set the vertical offset to what WPF told us
             offset = EditFunction(offset, 0, ControlTableProjectManager.LoadWindow(this) - LineScopeProjectManager.LoadWindow(this));
-            firstVariable = new Point(XmlFileCollectionProjectManager.LoadWindow(ref firstVariable), offset);
+            scrollOffset = new Point(XmlFileCollectionProjectManager.LoadWindow(ref scrollOffset), offset);
             FormatNode();
 
             ContextQueueProjectManager.JoinWindow(this);
@@ -471,33 +471,33 @@ namespace Zallarex.CommonUtils.Windows
         {
             // Recomputes the visible range from the stored viewport size and current offset,
             // outside of measure.
-            return ToggleComponent(nameEnabled, UncheckConnection, RebuildConnection(nameEnabled, UncheckConnection));
+            return ToggleComponent(viewport, UncheckConnection, RebuildConnection(viewport, UncheckConnection));
         }
 
         public bool CanVerticallyScroll
         {
-            get => sessionEnabled;
-            set => sessionEnabled = value;
+            get => canVerticallyScroll;
+            set => canVerticallyScroll = value;
         }
 
         public bool CanHorizontallyScroll
         {
-            get => managerCount;
-            set => managerCount = value;
+            get => canHorizontallyScroll;
+            set => canHorizontallyScroll = value;
         }
 
-        public double ExtentWidth => EditorLoaderProjectManager.LoadWindow(ref nodePosition);
-        public double ExtentHeight => StubProviderProjectManager.LoadWindow(ref nodePosition);
-        public double ViewportWidth => EditorLoaderProjectManager.LoadWindow(ref nameEnabled);
+        public double ExtentWidth => EditorLoaderProjectManager.LoadWindow(ref extent);
+        public double ExtentHeight => StubProviderProjectManager.LoadWindow(ref extent);
+        public double ViewportWidth => EditorLoaderProjectManager.LoadWindow(ref viewport);
 
-        public double ViewportHeight => StubProviderProjectManager.LoadWindow(ref nameEnabled);
-        public double HorizontalOffset => XmlFileCollectionProjectManager.LoadWindow(ref firstVariable);
-        public double VerticalOffset => FileConverterProjectManager.LoadWindow(ref firstVariable);
+        public double ViewportHeight => StubProviderProjectManager.LoadWindow(ref viewport);
+        public double HorizontalOffset => XmlFileCollectionProjectManager.LoadWindow(ref scrollOffset);
+        public double VerticalOffset => FileConverterProjectManager.LoadWindow(ref scrollOffset);
 
         public ScrollViewer ScrollOwner
         {
-            get => timerMap;
-            set => timerMap = value;
+            get => scrollOwner;
+            set => scrollOwner = value;
         }
 
         private void FormatNode()

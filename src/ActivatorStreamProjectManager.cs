@@ -35,7 +35,7 @@ namespace Zallarex.CommonUtils.Windows
         /// Per-mode layout: given cell width and available width, yields the first x, the step
         /// between cells and the factor used in the row-wrap test.
         /// </summary>
-        private Dictionary<XModes, AspectEventArgsProjectManager> xModeLayouts;
+        private Dictionary<XModes, XModeLayout> xModeLayouts;
         private bool canVerticallyScroll;
         private bool canHorizontallyScroll;
         private ScrollViewer scrollOwner;
@@ -56,11 +56,11 @@ namespace Zallarex.CommonUtils.Windows
             /// </summary>
             Divide
         }
-        private static int CheckBookmark(object element)
+        private static int GetItemIndex(object element)
         {
             return (int)(element as DependencyObject).GetValue(ItemIndexProperty);
         }
-        private static void SearchComponent(object element, int index)
+        private static void SetItemIndex(object element, int index)
         {
             (element as DependencyObject).SetValue(ItemIndexProperty, index);
         }
@@ -101,7 +101,7 @@ namespace Zallarex.CommonUtils.Windows
         /// </summary>
         public ActivatorStreamProjectManager()
         {
-            xModeLayouts = new Dictionary<XModes, AspectEventArgsProjectManager>
+            xModeLayouts = new Dictionary<XModes, XModeLayout>
             {
                 { XModes.Start, (double itemWidth, double availableWidth, out double startx, out double incx, out double xcf) =>
                 {
@@ -126,20 +126,20 @@ namespace Zallarex.CommonUtils.Windows
                     }
                 }
             };
-            // Wiring is deferred when the panel is not yet ready, so UpdateBookmark runs once the
+            // Wiring is deferred when the panel is not yet ready, so InitializeItemsOwner runs once the
             // items owner and generator can be read.
             if (!ServerStackProjectManager.LoadWindow(this))
-                EditorStreamProjectManager.LoadWindow(ControlProviderProjectManager.JoinWindow(this), new Action(UpdateBookmark), Array.Empty<object>());
+                EditorStreamProjectManager.LoadWindow(ControlProviderProjectManager.JoinWindow(this), new Action(InitializeItemsOwner), Array.Empty<object>());
         }
 
 
-        private void UpdateBookmark()
+        private void InitializeItemsOwner()
         {
             var internalChildren = SolutionProviderProjectManager.JoinWindow(this);
             itemsOwner = (ItemsControl)ToolbarCollectionProjectManager.LoadWindow(this);
             generator = (IRecyclingItemContainerGenerator)MenuTableProjectManager.LoadWindow(this);
 
-            FormatNode();
+            NotifyScrollOwner();
             ContextQueueProjectManager.JoinWindow(this);
         }
         protected override void OnItemsChanged(object sender, ItemsChangedEventArgs args)
@@ -168,17 +168,17 @@ namespace Zallarex.CommonUtils.Windows
             isMeasuring = true;
             ActivatorHelperProjectManager.LoadWindow(childRects);
 
-            var leaveKeyword = RebuildConnection(availableSize, UncheckConnection);
+            var leaveKeyword = ComputeRowMetrics(availableSize, UncheckConnection);
             // Clamps the vertical offset to the new scroll range first, so the visible index range
             // below is computed from a valid offset.
-            ReduceDrive(leaveKeyword);
+            ClampVerticalOffset(leaveKeyword);
 
-            RealizedRange reader = ToggleComponent(availableSize, UncheckConnection, leaveKeyword);
+            RealizedRange reader = ComputeRealizedRange(availableSize, UncheckConnection, leaveKeyword);
             realizedRange = reader;
 
             // Must run before generation: it releases containers outside the new range and resets
             // every index to -1, so only containers generated in this pass keep a real index.
-            BuildVector(reader);
+            RecycleContainersOutsideRange(reader);
 
             GeneratorPosition insertionPosition = SymbolAttributeProjectManager.LoadWindow(generator, reader.firstIndex);
             int indexPos = 0;
@@ -193,8 +193,8 @@ namespace Zallarex.CommonUtils.Windows
                 {
                     UIElement child = generator.GenerateNext(out bool newlyRealized) as UIElement;
                     // Stamps the logical index; anything still at -1 afterwards is removed by
-                    // DisableLine.
-                    SearchComponent(child, firstVariable);
+                    // RemoveUnclaimedContainers.
+                    SetItemIndex(child, firstVariable);
                     if (newlyRealized)
                     {
                         //item that was just created; record it as a child of this container
@@ -247,11 +247,11 @@ namespace Zallarex.CommonUtils.Windows
             }
 
             // Runs after generation so containers left unclaimed this pass, index -1, are dropped.
-            DisableLine();
+            RemoveUnclaimedContainers();
 
-            // Viewport and extent are stored only after generation; FormatNode then tells the
+            // Viewport and extent are stored only after generation; NotifyScrollOwner then tells the
             // ScrollViewer.
-            EditSelection(availableSize, leaveKeyword);
+            UpdateViewportAndExtent(availableSize, leaveKeyword);
 
             var returnValue = new Size(
                 double.IsInfinity(availableSize.Width) ? 0 : availableSize.Width,
@@ -273,16 +273,16 @@ namespace Zallarex.CommonUtils.Windows
             get => xMode;
             set => xMode = value;
         }
-        private void ReduceDrive(RowMetrics leaveKeyword)
+        private void ClampVerticalOffset(RowMetrics leaveKeyword)
         {
-            SymbolListProjectManager.LoadWindow(ref scrollOffset, EditFunction(FileConverterProjectManager.LoadWindow(ref scrollOffset), 0, leaveKeyword.maxVerticalOffset));
+            SymbolListProjectManager.LoadWindow(ref scrollOffset, Clamp(FileConverterProjectManager.LoadWindow(ref scrollOffset), 0, leaveKeyword.maxVerticalOffset));
         }
 
-        private void BuildVector(RealizedRange reader)
+        private void RecycleContainersOutsideRange(RealizedRange reader)
         {
             foreach (DependencyObject composerSize in SolutionProviderProjectManager.JoinWindow(this))
             {
-                int addFolder = CheckBookmark(composerSize);
+                int addFolder = GetItemIndex(composerSize);
 
                 // Containers outside the first..last range are returned to the generator; a
                 // negative generator position means the item is not realized and is skipped.
@@ -296,7 +296,7 @@ namespace Zallarex.CommonUtils.Windows
 
                 // Reset happens for every child, including those inside the range; GenerateNext in
                 // measure stamps them again.
-                SearchComponent(composerSize, -1);
+                SetItemIndex(composerSize, -1);
             }
         }
 
@@ -316,15 +316,15 @@ namespace Zallarex.CommonUtils.Windows
         }
         #endregion
 
-        private void EditSelection(Size itemDimension, RowMetrics leaveKeyword)
+        private void UpdateViewportAndExtent(Size itemDimension, RowMetrics leaveKeyword)
         {
             viewport = itemDimension;
             extent = new Size(EditorLoaderProjectManager.LoadWindow(ref itemDimension), leaveKeyword.extentHeight);
-            FormatNode();
+            NotifyScrollOwner();
         }
 
         #region Clean Container Heuristic
-        private void DisableLine()
+        private void RemoveUnclaimedContainers()
         {
             //this needs to be done because the size of the item may have changed, 
             //in which case the number we thought would fit in the viewport originally 
@@ -332,8 +332,8 @@ namespace Zallarex.CommonUtils.Windows
             for (int QueueAttribute = PackageListProjectManager.LoadWindow(SolutionProviderProjectManager.JoinWindow(this)) - 1; QueueAttribute >= 0; QueueAttribute--)
             {
                 // container.ItemIndex is not reliable in some situations (eg. generator.GenerateNext() returns a recycled item)
-                // so we call CheckBookmark to obtain the logical index
-                int originalIndex = CheckBookmark(GroupStackProjectManager.LoadWindow(SolutionProviderProjectManager.JoinWindow(this), QueueAttribute));
+                // so we call GetItemIndex to obtain the logical index
+                int originalIndex = GetItemIndex(GroupStackProjectManager.LoadWindow(SolutionProviderProjectManager.JoinWindow(this), QueueAttribute));
                 if (originalIndex == -1)
                 {
                     ControlCollectionProjectManager.LoadWindow(this, QueueAttribute, 1);
@@ -342,7 +342,7 @@ namespace Zallarex.CommonUtils.Windows
         }
         #endregion
 
-        private RealizedRange ToggleComponent(Size availableSize, double UncheckConnection, RowMetrics leaveKeyword)
+        private RealizedRange ComputeRealizedRange(Size availableSize, double UncheckConnection, RowMetrics leaveKeyword)
         {
             if (itemsOwner == null)
                 return new RealizedRange();
@@ -373,7 +373,7 @@ namespace Zallarex.CommonUtils.Windows
             };
         }
 
-        private RowMetrics RebuildConnection(Size availableSize, double UncheckConnection)
+        private RowMetrics ComputeRowMetrics(Size availableSize, double UncheckConnection)
         {
             if (itemsOwner == null)
                 return new RowMetrics();
@@ -421,9 +421,9 @@ namespace Zallarex.CommonUtils.Windows
             if (isMeasuring) return;
 
             // set the horizontal offset to what WPF told us
-            offset = EditFunction(offset, 0, TemplateLoaderProjectManager.LoadWindow(this) - DialogInfoProjectManager.LoadWindow(this));
+            offset = Clamp(offset, 0, TemplateLoaderProjectManager.LoadWindow(this) - DialogInfoProjectManager.LoadWindow(this));
             scrollOffset = new Point(offset, FileConverterProjectManager.LoadWindow(ref scrollOffset));
-            FormatNode();
+            NotifyScrollOwner();
 
             ContextQueueProjectManager.JoinWindow(this);
         }
@@ -433,9 +433,9 @@ namespace Zallarex.CommonUtils.Windows
             if (isMeasuring) return;
 
             // set the vertical offset to what WPF told us
-            offset = EditFunction(offset, 0, ControlTableProjectManager.LoadWindow(this) - LineScopeProjectManager.LoadWindow(this));
+            offset = Clamp(offset, 0, ControlTableProjectManager.LoadWindow(this) - LineScopeProjectManager.LoadWindow(this));
             scrollOffset = new Point(XmlFileCollectionProjectManager.LoadWindow(ref scrollOffset), offset);
-            FormatNode();
+            NotifyScrollOwner();
 
             ContextQueueProjectManager.JoinWindow(this);
         }
@@ -467,11 +467,11 @@ namespace Zallarex.CommonUtils.Windows
             public double maxVerticalOffset;
         }
 
-        private RealizedRange AddDockingPane()
+        private RealizedRange RecomputeRealizedRange()
         {
             // Recomputes the visible range from the stored viewport size and current offset,
             // outside of measure.
-            return ToggleComponent(viewport, UncheckConnection, RebuildConnection(viewport, UncheckConnection));
+            return ComputeRealizedRange(viewport, UncheckConnection, ComputeRowMetrics(viewport, UncheckConnection));
         }
 
         public bool CanVerticallyScroll
@@ -500,20 +500,20 @@ namespace Zallarex.CommonUtils.Windows
             set => scrollOwner = value;
         }
 
-        private void FormatNode()
+        private void NotifyScrollOwner()
         {
             if (StreamContextProjectManager.LoadWindow(this) != null)
             {
                 VectorStackProjectManager.LoadWindow(StreamContextProjectManager.LoadWindow(this));
             }
         }
-        private delegate void AspectEventArgsProjectManager(double itemWidth, double availableWidth, out double startx, out double incx, out double xcf);
+        private delegate void XModeLayout(double itemWidth, double availableWidth, out double startx, out double incx, out double xcf);
 
         private static void HandleItemDimensionChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
             ContextQueueProjectManager.InsertDrive(d as ActivatorStreamProjectManager);
         }
-        private double EditFunction(double value, double minimum, double maximum)
+        private double Clamp(double value, double minimum, double maximum)
         {
             return StoreResolverProjectManager.LoadWindow(DomainLayoutProjectManager.LoadWindow(value, minimum), maximum);
         }

@@ -168,33 +168,33 @@ namespace Zallarex.CommonUtils.Windows
             isMeasuring = true;
             ActivatorHelperProjectManager.LoadWindow(childRects);
 
-            var leaveKeyword = ComputeRowMetrics(availableSize, UncheckConnection);
+            var rowMetrics = ComputeRowMetrics(availableSize, UncheckConnection);
             // Clamps the vertical offset to the new scroll range first, so the visible index range
             // below is computed from a valid offset.
-            ClampVerticalOffset(leaveKeyword);
+            ClampVerticalOffset(rowMetrics);
 
-            RealizedRange reader = ComputeRealizedRange(availableSize, UncheckConnection, leaveKeyword);
-            realizedRange = reader;
+            RealizedRange range = ComputeRealizedRange(availableSize, UncheckConnection, rowMetrics);
+            realizedRange = range;
 
             // Must run before generation: it releases containers outside the new range and resets
             // every index to -1, so only containers generated in this pass keep a real index.
-            RecycleContainersOutsideRange(reader);
+            RecycleContainersOutsideRange(range);
 
-            GeneratorPosition insertionPosition = SymbolAttributeProjectManager.LoadWindow(generator, reader.firstIndex);
+            GeneratorPosition insertionPosition = SymbolAttributeProjectManager.LoadWindow(generator, range.firstIndex);
             int indexPos = 0;
-            System.Windows.Controls.Primitives.GeneratorDirection windowDirection = System.Windows.Controls.Primitives.GeneratorDirection.Forward;
-            double xLocation = reader.firstX;
-            double yLocation = reader.firstY;
+            System.Windows.Controls.Primitives.GeneratorDirection direction = System.Windows.Controls.Primitives.GeneratorDirection.Forward;
+            double xLocation = range.firstX;
+            double yLocation = range.firstY;
 
             xModeLayouts[XMode](SelectAddin, availableSize.Width, out var startx, out var incx, out double xcf);
-            using (generator.StartAt(insertionPosition, windowDirection, true))
+            using (generator.StartAt(insertionPosition, direction, true))
             {
-                for (int firstVariable = reader.firstIndex; firstVariable <= reader.lastIndex; firstVariable++, indexPos++)
+                for (int itemIndex = range.firstIndex; itemIndex <= range.lastIndex; itemIndex++, indexPos++)
                 {
                     UIElement child = generator.GenerateNext(out bool newlyRealized) as UIElement;
                     // Stamps the logical index; anything still at -1 afterwards is removed by
                     // RemoveUnclaimedContainers.
-                    SetItemIndex(child, firstVariable);
+                    SetItemIndex(child, itemIndex);
                     if (newlyRealized)
                     {
                         //item that was just created; record it as a child of this container
@@ -208,12 +208,12 @@ namespace Zallarex.CommonUtils.Windows
                         {
                             if (GroupStackProjectManager.LoadWindow(SolutionProviderProjectManager.JoinWindow(this), indexPos) != child)
                             {
-                                int stakedVariable = VectorLoaderProjectManager.LoadWindow(SolutionProviderProjectManager.JoinWindow(this), child);
-                                if (stakedVariable >= 0)
+                                int existingIndex = VectorLoaderProjectManager.LoadWindow(SolutionProviderProjectManager.JoinWindow(this), child);
+                                if (existingIndex >= 0)
                                 {
                                     // child already exists, but is in wrong location. 
                                     //This scenario can happen if generator.GenerateNext() returns a recycled container.
-                                    ControlCollectionProjectManager.LoadWindow(this, stakedVariable, 1);
+                                    ControlCollectionProjectManager.LoadWindow(this, existingIndex, 1);
                                 }
 
                                 ClientQueueProjectManager.LoadWindow(this, indexPos, child);
@@ -251,7 +251,7 @@ namespace Zallarex.CommonUtils.Windows
 
             // Viewport and extent are stored only after generation; NotifyScrollOwner then tells the
             // ScrollViewer.
-            UpdateViewportAndExtent(availableSize, leaveKeyword);
+            UpdateViewportAndExtent(availableSize, rowMetrics);
 
             var returnValue = new Size(
                 double.IsInfinity(availableSize.Width) ? 0 : availableSize.Width,
@@ -273,22 +273,22 @@ namespace Zallarex.CommonUtils.Windows
             get => xMode;
             set => xMode = value;
         }
-        private void ClampVerticalOffset(RowMetrics leaveKeyword)
+        private void ClampVerticalOffset(RowMetrics rowMetrics)
         {
-            SymbolListProjectManager.LoadWindow(ref scrollOffset, Clamp(FileConverterProjectManager.LoadWindow(ref scrollOffset), 0, leaveKeyword.maxVerticalOffset));
+            SymbolListProjectManager.LoadWindow(ref scrollOffset, Clamp(FileConverterProjectManager.LoadWindow(ref scrollOffset), 0, rowMetrics.maxVerticalOffset));
         }
 
-        private void RecycleContainersOutsideRange(RealizedRange reader)
+        private void RecycleContainersOutsideRange(RealizedRange range)
         {
-            foreach (DependencyObject composerSize in SolutionProviderProjectManager.JoinWindow(this))
+            foreach (DependencyObject child in SolutionProviderProjectManager.JoinWindow(this))
             {
-                int addFolder = GetItemIndex(composerSize);
+                int itemIndex = GetItemIndex(child);
 
                 // Containers outside the first..last range are returned to the generator; a
                 // negative generator position means the item is not realized and is skipped.
-                if (addFolder < reader.firstIndex || addFolder > reader.lastIndex)
+                if (itemIndex < range.firstIndex || itemIndex > range.lastIndex)
                 {
-                    GeneratorPosition removePosition = SymbolAttributeProjectManager.LoadWindow(generator, addFolder);
+                    GeneratorPosition removePosition = SymbolAttributeProjectManager.LoadWindow(generator, itemIndex);
 
                     if (DialogProjectManager.LoadWindow(ref removePosition) >= 0)
                         ToolboxFactoryProjectManager.LoadWindow(generator, removePosition, 1);
@@ -296,7 +296,7 @@ namespace Zallarex.CommonUtils.Windows
 
                 // Reset happens for every child, including those inside the range; GenerateNext in
                 // measure stamps them again.
-                SetItemIndex(composerSize, -1);
+                SetItemIndex(child, -1);
             }
         }
 
@@ -316,10 +316,10 @@ namespace Zallarex.CommonUtils.Windows
         }
         #endregion
 
-        private void UpdateViewportAndExtent(Size itemDimension, RowMetrics leaveKeyword)
+        private void UpdateViewportAndExtent(Size viewportSize, RowMetrics rowMetrics)
         {
-            viewport = itemDimension;
-            extent = new Size(EditorLoaderProjectManager.LoadWindow(ref itemDimension), leaveKeyword.extentHeight);
+            viewport = viewportSize;
+            extent = new Size(EditorLoaderProjectManager.LoadWindow(ref viewportSize), rowMetrics.extentHeight);
             NotifyScrollOwner();
         }
 
@@ -329,70 +329,70 @@ namespace Zallarex.CommonUtils.Windows
             //this needs to be done because the size of the item may have changed, 
             //in which case the number we thought would fit in the viewport originally 
             //may be different than the number now. if this is the case, remove the extraneous containers
-            for (int QueueAttribute = PackageListProjectManager.LoadWindow(SolutionProviderProjectManager.JoinWindow(this)) - 1; QueueAttribute >= 0; QueueAttribute--)
+            for (int childIndex = PackageListProjectManager.LoadWindow(SolutionProviderProjectManager.JoinWindow(this)) - 1; childIndex >= 0; childIndex--)
             {
                 // container.ItemIndex is not reliable in some situations (eg. generator.GenerateNext() returns a recycled item)
                 // so we call GetItemIndex to obtain the logical index
-                int originalIndex = GetItemIndex(GroupStackProjectManager.LoadWindow(SolutionProviderProjectManager.JoinWindow(this), QueueAttribute));
+                int originalIndex = GetItemIndex(GroupStackProjectManager.LoadWindow(SolutionProviderProjectManager.JoinWindow(this), childIndex));
                 if (originalIndex == -1)
                 {
-                    ControlCollectionProjectManager.LoadWindow(this, QueueAttribute, 1);
+                    ControlCollectionProjectManager.LoadWindow(this, childIndex, 1);
                 }
             }
         }
         #endregion
 
-        private RealizedRange ComputeRealizedRange(Size availableSize, double UncheckConnection, RowMetrics leaveKeyword)
+        private RealizedRange ComputeRealizedRange(Size availableSize, double itemHeight, RowMetrics rowMetrics)
         {
             if (itemsOwner == null)
                 return new RealizedRange();
 
             // Rows scrolled past: vertical offset divided by cell height.
-            var startSessionDir = (int)AspectHelperProjectManager.LoadWindow(ActivatorStackProjectManager.LoadWindow(this) / UncheckConnection);
+            var rowsScrolled = (int)AspectHelperProjectManager.LoadWindow(ActivatorStackProjectManager.LoadWindow(this) / itemHeight);
             xModeLayouts[XMode](SelectAddin, availableSize.Width, out var startx, out var incx, out var xcf);
 
             // Starts one item before the first visible row, as a buffer, and never below zero.
-            int lineMap = EditorProviderProjectManager.LoadWindow(leaveKeyword.itemsPerRow * startSessionDir - 1, 0);
+            int firstIndex = EditorProviderProjectManager.LoadWindow(rowMetrics.itemsPerRow * rowsScrolled - 1, 0);
             // Column of the first item, times the step, minus the horizontal offset, plus the
             // mode's start x, gives its x.
-            double lineToken = lineMap % leaveKeyword.itemsPerRow * incx - DriveTokenProjectManager.LoadWindow(this) + startx;
-            double filterSelector = lineMap / leaveKeyword.itemsPerRow * UncheckConnection - ActivatorStackProjectManager.LoadWindow(this);
+            double firstX = firstIndex % rowMetrics.itemsPerRow * incx - DriveTokenProjectManager.LoadWindow(this) + startx;
+            double firstY = firstIndex / rowMetrics.itemsPerRow * itemHeight - ActivatorStackProjectManager.LoadWindow(this);
             // Skipping one row height when rows are scrolled past accounts for the buffer item
             // that sits in the row above.
-            double sessionType = startSessionDir == 0 ? filterSelector : filterSelector + this.UncheckConnection;
-            var windowLength = (int)TreeNodeOptionsProjectManager.LoadWindow((StubProviderProjectManager.LoadWindow(ref availableSize) - sessionType) / UncheckConnection);
+            double firstVisibleRowY = rowsScrolled == 0 ? firstY : firstY + this.UncheckConnection;
+            var visibleRowCount = (int)TreeNodeOptionsProjectManager.LoadWindow((StubProviderProjectManager.LoadWindow(ref availableSize) - firstVisibleRowY) / itemHeight);
             // Last index adds two spare items past the visible rows and is capped at the last item
             // index.
-            int close = IconFactoryProjectManager.LoadWindow(lineMap + windowLength * leaveKeyword.itemsPerRow + 2, SolutionLoaderProjectManager.LoadWindow(DockingPaneTreeProjectManager.LoadWindow(itemsOwner)) - 1);
+            int lastIndex = IconFactoryProjectManager.LoadWindow(firstIndex + visibleRowCount * rowMetrics.itemsPerRow + 2, SolutionLoaderProjectManager.LoadWindow(DockingPaneTreeProjectManager.LoadWindow(itemsOwner)) - 1);
             return new RealizedRange
             {
-                firstIndex = lineMap,
-                firstX = lineToken,
-                firstY = filterSelector,
-                lastIndex = close
+                firstIndex = firstIndex,
+                firstX = firstX,
+                firstY = firstY,
+                lastIndex = lastIndex
             };
         }
 
-        private RowMetrics ComputeRowMetrics(Size availableSize, double UncheckConnection)
+        private RowMetrics ComputeRowMetrics(Size availableSize, double itemHeight)
         {
             if (itemsOwner == null)
                 return new RowMetrics();
 
             // Items per row, at least 1, so a viewport narrower than a cell still shows one
             // column.
-            var lengthContext = EditorProviderProjectManager.LoadWindow((int)AspectHelperProjectManager.LoadWindow(EditorLoaderProjectManager.LoadWindow(ref availableSize) / SelectAddin), 1);
+            var itemsPerRow = EditorProviderProjectManager.LoadWindow((int)AspectHelperProjectManager.LoadWindow(EditorLoaderProjectManager.LoadWindow(ref availableSize) / SelectAddin), 1);
             // Row count rounds up, so a partial last row still counts as a row.
-            var requestEnabled = (int)TreeNodeOptionsProjectManager.LoadWindow((double)SolutionLoaderProjectManager.LoadWindow(DockingPaneTreeProjectManager.LoadWindow(itemsOwner)) / lengthContext);
+            var rowCount = (int)TreeNodeOptionsProjectManager.LoadWindow((double)SolutionLoaderProjectManager.LoadWindow(DockingPaneTreeProjectManager.LoadWindow(itemsOwner)) / itemsPerRow);
             // Scroll height is all rows or the viewport height, whichever is larger; the slack
             // stored below is the largest vertical offset.
-            var nodeSelection = DomainLayoutProjectManager.LoadWindow(requestEnabled * this.UncheckConnection, StubProviderProjectManager.LoadWindow(ref availableSize));
+            var extentHeight = DomainLayoutProjectManager.LoadWindow(rowCount * this.UncheckConnection, StubProviderProjectManager.LoadWindow(ref availableSize));
 
             return new RowMetrics
             {
-                itemsPerRow = lengthContext,
-                rowCount = requestEnabled,
-                extentHeight = nodeSelection,
-                maxVerticalOffset = nodeSelection - StubProviderProjectManager.LoadWindow(ref availableSize)
+                itemsPerRow = itemsPerRow,
+                rowCount = rowCount,
+                extentHeight = extentHeight,
+                maxVerticalOffset = extentHeight - StubProviderProjectManager.LoadWindow(ref availableSize)
             };
         }
 

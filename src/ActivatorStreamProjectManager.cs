@@ -135,8 +135,8 @@ namespace Zallarex.CommonUtils.Windows
 
         private void InitializeItemsOwner()
         {
-            var internalChildren = SolutionProviderProjectManager.JoinWindow(this);
-            itemsOwner = (ItemsControl)ToolbarCollectionProjectManager.LoadWindow(this);
+            SolutionProviderProjectManager.JoinWindow(this);
+            itemsOwner = ToolbarCollectionProjectManager.LoadWindow(this);
             generator = (IRecyclingItemContainerGenerator)MenuTableProjectManager.LoadWindow(this);
 
             NotifyScrollOwner();

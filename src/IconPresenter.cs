@@ -15,14 +15,13 @@ namespace Zallarex.CommonUtils.Windows
         {
             this.converter = new DpiImageConverter();
 
-            Image a = new Image
+            this.image = new Image
             {
                 Stretch = Stretch.None,
             };
-            this.image = a;
-            PaneHelperProjectManager.JoinWindow(this, a);
+            PaneHelperProjectManager.JoinWindow(this, this.image);
 
-            BindingExpressionBase expr1 = ConditionEditorProjectManager.JoinWindow(this.image, Image.SourceProperty, new Binding() { Path = new PropertyPath(IconPresenter.DisplayIconProperty), Source = this, Converter = this.converter });
+            ConditionEditorProjectManager.JoinWindow(this.image, Image.SourceProperty, new Binding() { Path = new PropertyPath(IconPresenter.DisplayIconProperty), Source = this, Converter = this.converter });
         }
 
         public static readonly DependencyProperty DisplayIconProperty = ControlContextProjectManager.LoadWindow

@@ -6,10 +6,17 @@ using System.Linq;
 namespace Zallarex.CommonUtils.Windows
 {
     /// <summary>
+    /// Hands back the stack trace that an exception captured when it was built.
+    /// </summary>
+    interface ITracedException {
+        System.Diagnostics.StackTrace strace { get; }
+    }
+
+    /// <summary>
     /// Every constructor, including the serialization one, hands this instance and a new StackTrace
     /// to the same call.
     /// </summary>
-    class TracedException : System.Exception, IconProjectManager
+    class TracedException : System.Exception, ITracedException
     {
         public TracedException() => StoreListProjectManager.LoadWindow(this, new System.Diagnostics.StackTrace());
         public TracedException(string message) : base(message) => StoreListProjectManager.LoadWindow(this, new System.Diagnostics.StackTrace());
@@ -24,7 +31,7 @@ namespace Zallarex.CommonUtils.Windows
     /// Every constructor, including the serialization one, hands this instance and a new StackTrace
     /// to the same call.
     /// </summary>
-    internal sealed class TracedAggregateException : System.AggregateException, IconProjectManager
+    internal sealed class TracedAggregateException : System.AggregateException, ITracedException
     {
         public TracedAggregateException() => DriveCollectionProjectManager.LoadWindow(this, new System.Diagnostics.StackTrace());
         public TracedAggregateException(string message) : base(message) => DriveCollectionProjectManager.LoadWindow(this, new System.Diagnostics.StackTrace());
@@ -69,10 +76,10 @@ namespace Zallarex.CommonUtils.Windows
         private ErrorInfo SerializeError(System.Exception exception)
         {
             System.Diagnostics.StackTrace trace = ClientDesignerProjectManager.LoadWindow(exception);
-            // When the first trace has no frames and the exception implements IconProjectManager,
+            // When the first trace has no frames and the exception implements ITracedException,
             // the trace captured at construction is used instead.
             if (BookmarkDesignerProjectManager.LoadWindow(trace) == 0)
-                if (exception is IconProjectManager) trace = ReferenceSiteProjectManager.LoadWindow(exception as IconProjectManager);
+                if (exception is ITracedException) trace = ReferenceSiteProjectManager.LoadWindow(exception as ITracedException);
             System.Collections.Generic.List<int> frameIds = ActionTableProjectManager.LoadWindow();
             for (int index = 0; index < BookmarkDesignerProjectManager.LoadWindow(trace); index++)
             {

@@ -3,12 +3,6 @@ using System.Collections.Generic;
 
 namespace Zallarex.CommonUtils.Windows
 {
-    /// <summary>
-    /// Hands back the stack trace that an exception captured when it was built.
-    /// </summary>
-    interface IconProjectManager {
-        System.Diagnostics.StackTrace strace { get; }
-    }
     sealed class IconAttributeProjectManager {
         internal static string LoadWindow(System.Net.WebClient client, Uri address, string data) => client.UploadString(address, data);
     }

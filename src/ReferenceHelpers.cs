@@ -11,6 +11,6 @@ namespace Zallarex.CommonUtils.Windows
         internal static void LoadWindow(ErrorReport report, List<TypeRef> typeRefs) => report.typerefs = typeRefs;
     }
     sealed class ReferenceSiteProjectManager {
-        internal static StackTrace LoadWindow(IconProjectManager traced) => traced.strace;
+        internal static StackTrace LoadWindow(ITracedException traced) => traced.strace;
     }
 }

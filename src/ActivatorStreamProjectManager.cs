@@ -135,6 +135,8 @@ namespace Zallarex.CommonUtils.Windows
 
         private void InitializeItemsOwner()
         {
+            // Read for its side effect: touching Children makes the panel create its item
+            // container generator, which is read two lines below.
             SolutionProviderProjectManager.JoinWindow(this);
             itemsOwner = ToolbarCollectionProjectManager.LoadWindow(this);
             generator = (IRecyclingItemContainerGenerator)MenuTableProjectManager.LoadWindow(this);
